@@ -57,7 +57,7 @@ namespace AllExtractedAgent
                 using (StreamWriter sw = new StreamWriter(m_ExtractInp.sLogFullPathFile, true))
                 {
                     sw.WriteLine("\n'Extract ERROR'(" + DateTime.Now + ", " + (DateTime.Now - oBeginTime) + "): "
-                        + m_ExtractInp.sSrcFullPathFile + " == > " + m_ExtractInp.sSrcFullPathFile
+                        + m_ExtractInp.sSrcFullPathFile + " == > " + m_ExtractInp.sDesFullPathFile
                         + ", 'ERROR:' " + ex.Message + "\n");
                 }
                 // Modal dialog: the COM call does not return until the user dismisses it.

@@ -14,8 +14,7 @@ namespace AllExtractedAgent
         static HtmlExtracter() 
         {
             // Each row holds a named entity, its numeric form and the replacement text. Both
-            // entity forms end in a space, so they match only what GetText passes after Trim when
-            // that text itself carries the space.
+            // entity forms end in a space, which GetText appends to the trimmed entity it looks up.
             string[,] str = new string[131, 3];//ascii表
             str[0, 0] = "&quot; ";
             str[0, 1] = "&#34; ";
@@ -481,7 +480,7 @@ namespace AllExtractedAgent
             string StyleFilter = "     ";		//样式过滤器
             string AsciiFilter = "          ";		//ascii码过滤器
             string AsciiChange = "    ";		//ascii码转换器
-            string TF = "      ";  //标题提取过滤器
+            string TF = "       ";  //标题提取过滤器
             char newChar;	//源文件字符提取器
             // If the source has no "<body", this loop reaches the end and the second loop does
             // nothing, so only the title text is returned.
@@ -490,7 +489,7 @@ namespace AllExtractedAgent
                 newChar = Convert.ToChar(Source.Substring(i, 1));
                 TF += newChar;	//从源文件逐字符添加到标题过滤器
                 // TF only grows by one character in this branch and is not trimmed afterwards, so
-                // it grows to seven characters and cannot match again; only the first " <title>"
+                // it grows to nine characters and cannot match again; only the first " <title>"
                 // is read.
                 if (TF.ToLower() == " <title>")	//如果过滤器到达标题需要的位置
                 {
@@ -591,7 +590,7 @@ namespace AllExtractedAgent
                             if ((p = Find(AsciiFilter, "&")) >= 0)		//检测效标过滤器中是否有&
                             {
                                 AsciiFilter = AsciiFilter.Remove(0, p);	//清除&前面的所有字符
-                                string AsciiMatch = FilterAscii(AsciiFilter.Trim());
+                                string AsciiMatch = FilterAscii(AsciiFilter.Trim() + " ");
                                 if (AsciiMatch != "NULL")
                                 {	//在ascii码检测器中有匹配
                                     // p is the entity length minus its final ';'. For example
