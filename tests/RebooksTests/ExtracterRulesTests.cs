@@ -1,0 +1,37 @@
+using AllExtractedAgent;
+using Xunit;
+
+namespace RebooksTests
+{
+    public class ExtracterRulesTests
+    {
+        [Fact]
+        public void HtmlGetTextKeepsTheTitleAndDropsScriptStyleTagsAndEntities()
+        {
+            string sText = HtmlExtracter.GetText(
+                "<html><head> <title>Page title</title><style>p { color: red; }</style></head>" +
+                "<body><p>Salt &amp; pepper</p><script>var hidden = 1;</script><b>bold</b></body></html>");
+
+            Assert.StartsWith("Page title\r\n", sText);
+            Assert.Contains("Salt & pepper", sText);
+            Assert.Contains("bold", sText);
+            Assert.DoesNotContain("hidden", sText);
+            Assert.DoesNotContain("color", sText);
+            Assert.DoesNotContain("<", sText);
+        }
+
+        [Theory]
+        [InlineData(@"C:\out\a.txt", @"C:\out")]
+        [InlineData("/tmp/out/a.txt", "/tmp/out")]
+        public void ChmGetOflderOfCutsAtTheLastSeparator(string sFile, string sFolder)
+        {
+            Assert.Equal(sFolder, ChmExtracter.GetOflderOf(sFile));
+        }
+
+        [Fact]
+        public void StrCleanReplacesDashQuoteAndReplacementCharacter()
+        {
+            Assert.Equal("a - b c d", ComFuns.StrClean("a—b“c\uFFFDd"));
+        }
+    }
+}
