@@ -452,6 +452,43 @@ namespace RebooksTray
             }
             return "";
         }
+        /// <summary>
+        /// Sends one request to the document engine through the client ConstDefines.m_bUsingAtlSocket
+        /// chooses, on a fresh connection, and returns the reply.
+        /// </summary>
+        public static string GetEngineReply(string sRequest)
+        {
+            string sResult = "";
+            if (ConstDefines.m_bUsingAtlSocket)
+            {
+                if (m_MyAtlClient == null)
+                {
+                    m_MyAtlClient = new ATLSOCKETUTILSLib.SocketClient();
+                }
+                if (m_MyAtlClient.IsConnected == 0)
+                {
+                    m_MyAtlClient.Connect("127.0.0.1", GetPortOfDocument());
+                }
+                // With the COM client, the reply is read back from DataSend after the assignment.
+                m_MyAtlClient.DataSend = sRequest;
+                sResult = m_MyAtlClient.DataSend;
+                m_MyAtlClient.Disconnect();
+                // The client is dropped after each request, so every call opens a fresh
+                // connection.
+                m_MyAtlClient = null;
+            }
+            else
+            {
+                if (m_MySocketClient == null)
+                {
+                    m_MySocketClient = new MySocketClient();
+                }
+                sResult = m_MySocketClient.GetSearch(sRequest);
+                m_MySocketClient.CloseSocket();
+                m_MySocketClient = null;
+            }
+            return sResult;
+        }
         public static void ViewLicenseForm(bool IsStartServices)
         {
             if (!IsStartServices)
@@ -461,37 +498,7 @@ namespace RebooksTray
             }
             if (ConstDefines.m_bUsingSocket)
             {
-
-                string sResult = "";
-                if (ConstDefines.m_bUsingAtlSocket)
-                {
-                    if (m_MyAtlClient == null)
-                    {
-                        m_MyAtlClient = new ATLSOCKETUTILSLib.SocketClient();
-                    }
-                    if (m_MyAtlClient.IsConnected == 0)
-                    {
-                        m_MyAtlClient.Connect("127.0.0.1", GetPortOfDocument());
-                    }
-                    // The same request goes to both transports. With the COM client, the reply is
-                    // read back from DataSend after the assignment.
-                    m_MyAtlClient.DataSend = ConstDefines.m_csPrefixRequestFromLic + "<vol?50?vol><vol?100?vol>";
-                    sResult = m_MyAtlClient.DataSend;
-                    m_MyAtlClient.Disconnect();
-                    // The client is dropped after each request, so every call opens a fresh
-                    // connection.
-                    m_MyAtlClient = null;
-                }
-                else
-                {
-                    if (m_MySocketClient == null)
-                    {
-                        m_MySocketClient = new MySocketClient();
-                    }
-                    sResult = m_MySocketClient.GetSearch(ConstDefines.m_csPrefixRequestFromLic + "<vol?50?vol><vol?100?vol>");
-                    m_MySocketClient.CloseSocket();
-                    m_MySocketClient = null;
-                }
+                string sResult = GetEngineReply(ConstDefines.m_csPrefixRequestFromLic + "<vol?50?vol><vol?100?vol>");
                 // An empty reply shows nothing at all, with no message.
                 if (sResult != "")
                 {
@@ -719,6 +726,20 @@ namespace RebooksTray
             
 
 
+        }
+        /// <summary>
+        /// Start info that opens a file or web address with the program the desktop associates with
+        /// it. Mono's shell execute cannot do that on Linux, so there xdg-open is asked instead.
+        /// </summary>
+        public static System.Diagnostics.ProcessStartInfo GetShellStartInfo(string sFileOrUri)
+        {
+            if (Environment.OSVersion.Platform != PlatformID.Unix)
+            {
+                return new System.Diagnostics.ProcessStartInfo(sFileOrUri);
+            }
+            System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + sFileOrUri + "\"");
+            info.UseShellExecute = false;
+            return info;
         }
         /// <summary>
         /// A UTF-8 round trip. Well-formed text comes back unchanged, and an unpaired surrogate

@@ -181,22 +181,24 @@ namespace RebooksTray
         }
 
         static SHAREMEMUTILSLib.IShareMemObj m_oShareMem = null;
-        static SearchFrm m_oMySearchForm = null;
+        static RebooksTray.Fomrs.Rebooks m_oMySearchForm = null;
 
         static void m_mnItemSearch_Click(Object Sender, EventArgs e)
         {
           if (m_oMySearchForm == null)
           {
-            m_oMySearchForm = new SearchFrm();
+            m_oMySearchForm = new RebooksTray.Fomrs.Rebooks();
           }
           try
           {
-            m_oMySearchForm.Show();  
+            m_oMySearchForm.ShowWithMenus(ref m_mnItemStart, ref m_mnItemRebooks, ref m_mnItemStop, ref m_mnItemSetup,
+                                  ref m_mnItemLicense, ref m_mnItemSearch, ref m_mnItemSuggest);
           }
           catch
           {
-            m_oMySearchForm = new SearchFrm();
-            m_oMySearchForm.Show();              
+            m_oMySearchForm = new RebooksTray.Fomrs.Rebooks();
+            m_oMySearchForm.ShowWithMenus(ref m_mnItemStart, ref m_mnItemRebooks, ref m_mnItemStop, ref m_mnItemSetup,
+                                  ref m_mnItemLicense, ref m_mnItemSearch, ref m_mnItemSuggest);
           }
           m_oMySearchForm.Activate();
         }
@@ -297,7 +299,7 @@ namespace RebooksTray
 
         static void m_mnItemVisitSite_Click(Object Sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(ConstDefines.m_VisitSiteUri);
+            System.Diagnostics.Process.Start(ComFuncs.GetShellStartInfo(ConstDefines.m_VisitSiteUri));
 
         }
 
@@ -305,11 +307,11 @@ namespace RebooksTray
         {
             try
             {
-                System.Diagnostics.Process.Start("Zenderia-Rebooks help.pdf");
+                System.Diagnostics.Process.Start(ComFuncs.GetShellStartInfo("Zenderia-Rebooks help.pdf"));
             }
             catch
             {
-                System.Diagnostics.Process.Start("Rymrebookshelp.chm");
+                System.Diagnostics.Process.Start(ComFuncs.GetShellStartInfo("Rymrebookshelp.chm"));
             }
         }
 

@@ -242,17 +242,17 @@ namespace RebooksTray.Fomrs
             try
             {
                 // The PDF help is tried first; the CHM is opened only if starting the PDF throws.
-                Process.Start("Zenderia-Rebooks help.pdf");
+                Process.Start(ComFuncs.GetShellStartInfo("Zenderia-Rebooks help.pdf"));
             }
             catch 
             {
-                Process.Start("Rymrebookshelp.chm");
+                Process.Start(ComFuncs.GetShellStartInfo("Rymrebookshelp.chm"));
             }
         }
 
         void MenuVisitClick(object sender, EventArgs e)
         {
-            Process.Start(ConstDefines.m_VisitSiteUri);
+            Process.Start(ComFuncs.GetShellStartInfo(ConstDefines.m_VisitSiteUri));
         }
         void MenuLicenseClick(object sender, EventArgs e)
         {
@@ -646,7 +646,7 @@ namespace RebooksTray.Fomrs
             if (this.lstbSearchout.SelectedIndex >= 0) 
             {
                 System.Diagnostics.Process proc = new System.Diagnostics.Process();
-                proc.StartInfo = new ProcessStartInfo(this.m_oOutputInfors.m_SggLinks[this.lstbSearchout.SelectedIndex]);
+                proc.StartInfo = ComFuncs.GetShellStartInfo(this.m_oOutputInfors.m_SggLinks[this.lstbSearchout.SelectedIndex]);
                 proc.Start();
             }
         }

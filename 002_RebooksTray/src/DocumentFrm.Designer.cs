@@ -1,0 +1,637 @@
+namespace RebooksTray
+{
+    partial class DocumentFrm
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// The detail tabs are laid out as in Rmdtrayform, with every control enabled.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.tbctrol = new System.Windows.Forms.TabControl();
+            this.tbpGeneral = new System.Windows.Forms.TabPage();
+            this.flpnelDocInfors = new System.Windows.Forms.FlowLayoutPanel();
+            this.grpbDocName = new System.Windows.Forms.GroupBox();
+            this.txtDocumentName = new System.Windows.Forms.TextBox();
+            this.lblDocumentKeyID = new System.Windows.Forms.Label();
+            this.grpbStoragedFolder = new System.Windows.Forms.GroupBox();
+            this.btnStoragedFolderSelecter = new System.Windows.Forms.Button();
+            this.txtStoragedFolder = new System.Windows.Forms.TextBox();
+            this.grpbFileTypes = new System.Windows.Forms.GroupBox();
+            this.chkbIndexFile_docx = new System.Windows.Forms.CheckBox();
+            this.chkbIndexFile_pdf = new System.Windows.Forms.CheckBox();
+            this.chkbIndexFile_chm = new System.Windows.Forms.CheckBox();
+            this.chkbIndexFile_htlm = new System.Windows.Forms.CheckBox();
+            this.chkbIndexFile_txt = new System.Windows.Forms.CheckBox();
+            this.grpbDocumentSize = new System.Windows.Forms.GroupBox();
+            this.rdoResourceSizeHug = new System.Windows.Forms.RadioButton();
+            this.rdoResourceSizeLarge = new System.Windows.Forms.RadioButton();
+            this.rdoResourceSizeDefault = new System.Windows.Forms.RadioButton();
+            this.grpbIndexFolders = new System.Windows.Forms.GroupBox();
+            this.btnRemoveFolderForDoc = new System.Windows.Forms.Button();
+            this.btnAddFolderForDoc = new System.Windows.Forms.Button();
+            this.lstbIndexedFolders = new System.Windows.Forms.ListBox();
+            this.grpbIpPort = new System.Windows.Forms.GroupBox();
+            this.txtPortOfIPExtractor = new System.Windows.Forms.TextBox();
+            this.txtPortOfIP = new System.Windows.Forms.TextBox();
+            this.txtIPOfDoc = new System.Windows.Forms.TextBox();
+            this.tbpAuthors = new System.Windows.Forms.TabPage();
+            this.grbUerPass = new System.Windows.Forms.GroupBox();
+            this.txtPass = new System.Windows.Forms.TextBox();
+            this.txtUserName = new System.Windows.Forms.TextBox();
+            this.grbMACAddress = new System.Windows.Forms.GroupBox();
+            this.txtMACAddress = new System.Windows.Forms.TextBox();
+            this.grpbDocDescription = new System.Windows.Forms.GroupBox();
+            this.txtDocDesc = new System.Windows.Forms.TextBox();
+            this.grbOuthorInfs = new System.Windows.Forms.GroupBox();
+            this.txtbAuthorInfors = new System.Windows.Forms.TextBox();
+            this.tbpIndexPlan = new System.Windows.Forms.TabPage();
+            this.grpbIndexOption = new System.Windows.Forms.GroupBox();
+            this.rdbIndexMixMode = new System.Windows.Forms.RadioButton();
+            this.rdbIndexAtConcurrent = new System.Windows.Forms.RadioButton();
+            this.rdbIndexAtIdle = new System.Windows.Forms.RadioButton();
+            this.btnOK = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
+            this.toolTipSetup = new System.Windows.Forms.ToolTip(this.components);
+            this.tbctrol.SuspendLayout();
+            this.tbpGeneral.SuspendLayout();
+            this.flpnelDocInfors.SuspendLayout();
+            this.grpbDocName.SuspendLayout();
+            this.grpbStoragedFolder.SuspendLayout();
+            this.grpbFileTypes.SuspendLayout();
+            this.grpbDocumentSize.SuspendLayout();
+            this.grpbIndexFolders.SuspendLayout();
+            this.grpbIpPort.SuspendLayout();
+            this.tbpAuthors.SuspendLayout();
+            this.grbUerPass.SuspendLayout();
+            this.grbMACAddress.SuspendLayout();
+            this.grpbDocDescription.SuspendLayout();
+            this.grbOuthorInfs.SuspendLayout();
+            this.tbpIndexPlan.SuspendLayout();
+            this.grpbIndexOption.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tbctrol
+            // 
+            this.tbctrol.Controls.Add(this.tbpGeneral);
+            this.tbctrol.Controls.Add(this.tbpAuthors);
+            this.tbctrol.Controls.Add(this.tbpIndexPlan);
+            this.tbctrol.Location = new System.Drawing.Point(4, 4);
+            this.tbctrol.Name = "tbctrol";
+            this.tbctrol.SelectedIndex = 0;
+            this.tbctrol.Size = new System.Drawing.Size(418, 362);
+            this.tbctrol.TabIndex = 11;
+            // 
+            // tbpGeneral
+            // 
+            this.tbpGeneral.Controls.Add(this.flpnelDocInfors);
+            this.tbpGeneral.Location = new System.Drawing.Point(4, 22);
+            this.tbpGeneral.Name = "tbpGeneral";
+            this.tbpGeneral.Padding = new System.Windows.Forms.Padding(3);
+            this.tbpGeneral.Size = new System.Drawing.Size(410, 336);
+            this.tbpGeneral.TabIndex = 0;
+            this.tbpGeneral.Text = "General";
+            this.tbpGeneral.UseVisualStyleBackColor = true;
+            // 
+            // flpnelDocInfors
+            // 
+            this.flpnelDocInfors.Controls.Add(this.grpbDocName);
+            this.flpnelDocInfors.Controls.Add(this.grpbStoragedFolder);
+            this.flpnelDocInfors.Controls.Add(this.grpbFileTypes);
+            this.flpnelDocInfors.Controls.Add(this.grpbDocumentSize);
+            this.flpnelDocInfors.Controls.Add(this.grpbIndexFolders);
+            this.flpnelDocInfors.Controls.Add(this.grpbIpPort);
+            this.flpnelDocInfors.Location = new System.Drawing.Point(0, 0);
+            this.flpnelDocInfors.Name = "flpnelDocInfors";
+            this.flpnelDocInfors.Size = new System.Drawing.Size(410, 337);
+            this.flpnelDocInfors.TabIndex = 8;
+            // 
+            // grpbDocName
+            // 
+            this.grpbDocName.Controls.Add(this.txtDocumentName);
+            this.grpbDocName.Controls.Add(this.lblDocumentKeyID);
+            this.grpbDocName.Location = new System.Drawing.Point(3, 3);
+            this.grpbDocName.Name = "grpbDocName";
+            this.grpbDocName.Size = new System.Drawing.Size(398, 37);
+            this.grpbDocName.TabIndex = 3;
+            this.grpbDocName.TabStop = false;
+            this.grpbDocName.Text = "Document name(Key ID):";
+            // 
+            // txtDocumentName
+            // 
+            this.txtDocumentName.Location = new System.Drawing.Point(6, 13);
+            this.txtDocumentName.Name = "txtDocumentName";
+            this.txtDocumentName.Size = new System.Drawing.Size(150, 20);
+            this.txtDocumentName.TabIndex = 4;
+            // 
+            // lblDocumentKeyID
+            // 
+            this.lblDocumentKeyID.AutoSize = true;
+            this.lblDocumentKeyID.Location = new System.Drawing.Point(162, 17);
+            this.lblDocumentKeyID.Name = "lblDocumentKeyID";
+            this.lblDocumentKeyID.Size = new System.Drawing.Size(0, 13);
+            this.lblDocumentKeyID.TabIndex = 5;
+            // 
+            // grpbStoragedFolder
+            // 
+            this.grpbStoragedFolder.Controls.Add(this.btnStoragedFolderSelecter);
+            this.grpbStoragedFolder.Controls.Add(this.txtStoragedFolder);
+            this.grpbStoragedFolder.Location = new System.Drawing.Point(3, 46);
+            this.grpbStoragedFolder.Name = "grpbStoragedFolder";
+            this.grpbStoragedFolder.Size = new System.Drawing.Size(399, 37);
+            this.grpbStoragedFolder.TabIndex = 4;
+            this.grpbStoragedFolder.TabStop = false;
+            this.grpbStoragedFolder.Text = "Storaged Folder:";
+            // 
+            // btnStoragedFolderSelecter
+            // 
+            this.btnStoragedFolderSelecter.Location = new System.Drawing.Point(318, 12);
+            this.btnStoragedFolderSelecter.Name = "btnStoragedFolderSelecter";
+            this.btnStoragedFolderSelecter.Size = new System.Drawing.Size(75, 23);
+            this.btnStoragedFolderSelecter.TabIndex = 1;
+            this.btnStoragedFolderSelecter.Text = "&Browser";
+            this.btnStoragedFolderSelecter.UseVisualStyleBackColor = true;
+            this.btnStoragedFolderSelecter.Click += new System.EventHandler(this.btnStoragedFolderSelecter_Click);
+            // 
+            // txtStoragedFolder
+            // 
+            this.txtStoragedFolder.BackColor = System.Drawing.SystemColors.Control;
+            this.txtStoragedFolder.Location = new System.Drawing.Point(6, 14);
+            this.txtStoragedFolder.Name = "txtStoragedFolder";
+            this.txtStoragedFolder.ReadOnly = true;
+            this.txtStoragedFolder.Size = new System.Drawing.Size(306, 20);
+            this.txtStoragedFolder.TabIndex = 0;
+            // 
+            // grpbFileTypes
+            // 
+            this.grpbFileTypes.Controls.Add(this.chkbIndexFile_docx);
+            this.grpbFileTypes.Controls.Add(this.chkbIndexFile_pdf);
+            this.grpbFileTypes.Controls.Add(this.chkbIndexFile_chm);
+            this.grpbFileTypes.Controls.Add(this.chkbIndexFile_htlm);
+            this.grpbFileTypes.Controls.Add(this.chkbIndexFile_txt);
+            this.grpbFileTypes.Location = new System.Drawing.Point(3, 89);
+            this.grpbFileTypes.Name = "grpbFileTypes";
+            this.grpbFileTypes.Size = new System.Drawing.Size(399, 32);
+            this.grpbFileTypes.TabIndex = 5;
+            this.grpbFileTypes.TabStop = false;
+            this.grpbFileTypes.Text = "Indexed file types:";
+            // 
+            // chkbIndexFile_docx
+            // 
+            this.chkbIndexFile_docx.AutoSize = true;
+            this.chkbIndexFile_docx.Checked = true;
+            this.chkbIndexFile_docx.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkbIndexFile_docx.Location = new System.Drawing.Point(327, 11);
+            this.chkbIndexFile_docx.Name = "chkbIndexFile_docx";
+            this.chkbIndexFile_docx.Size = new System.Drawing.Size(51, 17);
+            this.chkbIndexFile_docx.TabIndex = 4;
+            this.chkbIndexFile_docx.Text = "*.doc";
+            this.chkbIndexFile_docx.UseVisualStyleBackColor = true;
+            // 
+            // chkbIndexFile_pdf
+            // 
+            this.chkbIndexFile_pdf.AutoSize = true;
+            this.chkbIndexFile_pdf.Checked = true;
+            this.chkbIndexFile_pdf.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkbIndexFile_pdf.Location = new System.Drawing.Point(273, 11);
+            this.chkbIndexFile_pdf.Name = "chkbIndexFile_pdf";
+            this.chkbIndexFile_pdf.Size = new System.Drawing.Size(48, 17);
+            this.chkbIndexFile_pdf.TabIndex = 3;
+            this.chkbIndexFile_pdf.Text = "*.pdf";
+            this.chkbIndexFile_pdf.UseVisualStyleBackColor = true;
+            // 
+            // chkbIndexFile_chm
+            // 
+            this.chkbIndexFile_chm.AutoSize = true;
+            this.chkbIndexFile_chm.Checked = true;
+            this.chkbIndexFile_chm.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkbIndexFile_chm.Location = new System.Drawing.Point(214, 11);
+            this.chkbIndexFile_chm.Name = "chkbIndexFile_chm";
+            this.chkbIndexFile_chm.Size = new System.Drawing.Size(53, 17);
+            this.chkbIndexFile_chm.TabIndex = 2;
+            this.chkbIndexFile_chm.Text = "*.chm";
+            this.chkbIndexFile_chm.UseVisualStyleBackColor = true;
+            // 
+            // chkbIndexFile_htlm
+            // 
+            this.chkbIndexFile_htlm.AutoSize = true;
+            this.chkbIndexFile_htlm.Checked = true;
+            this.chkbIndexFile_htlm.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkbIndexFile_htlm.Location = new System.Drawing.Point(156, 11);
+            this.chkbIndexFile_htlm.Name = "chkbIndexFile_htlm";
+            this.chkbIndexFile_htlm.Size = new System.Drawing.Size(50, 17);
+            this.chkbIndexFile_htlm.TabIndex = 1;
+            this.chkbIndexFile_htlm.Text = "*.htm";
+            this.chkbIndexFile_htlm.UseVisualStyleBackColor = true;
+            // 
+            // chkbIndexFile_txt
+            // 
+            this.chkbIndexFile_txt.AutoSize = true;
+            this.chkbIndexFile_txt.Location = new System.Drawing.Point(106, 11);
+            this.chkbIndexFile_txt.Name = "chkbIndexFile_txt";
+            this.chkbIndexFile_txt.Size = new System.Drawing.Size(44, 17);
+            this.chkbIndexFile_txt.TabIndex = 0;
+            this.chkbIndexFile_txt.Text = "*.txt";
+            this.chkbIndexFile_txt.UseVisualStyleBackColor = true;
+            // 
+            // grpbDocumentSize
+            // 
+            this.grpbDocumentSize.Controls.Add(this.rdoResourceSizeHug);
+            this.grpbDocumentSize.Controls.Add(this.rdoResourceSizeLarge);
+            this.grpbDocumentSize.Controls.Add(this.rdoResourceSizeDefault);
+            this.grpbDocumentSize.Location = new System.Drawing.Point(3, 127);
+            this.grpbDocumentSize.Name = "grpbDocumentSize";
+            this.grpbDocumentSize.Size = new System.Drawing.Size(398, 30);
+            this.grpbDocumentSize.TabIndex = 7;
+            this.grpbDocumentSize.TabStop = false;
+            this.grpbDocumentSize.Text = "Resource size:";
+            // 
+            // rdoResourceSizeHug
+            // 
+            this.rdoResourceSizeHug.AutoSize = true;
+            this.rdoResourceSizeHug.Location = new System.Drawing.Point(292, 9);
+            this.rdoResourceSizeHug.Name = "rdoResourceSizeHug";
+            this.rdoResourceSizeHug.Size = new System.Drawing.Size(45, 17);
+            this.rdoResourceSizeHug.TabIndex = 2;
+            this.rdoResourceSizeHug.Text = "Hug";
+            this.toolTipSetup.SetToolTip(this.rdoResourceSizeHug, ">= 10000 books");
+            this.rdoResourceSizeHug.UseVisualStyleBackColor = true;
+            // 
+            // rdoResourceSizeLarge
+            // 
+            this.rdoResourceSizeLarge.AutoSize = true;
+            this.rdoResourceSizeLarge.Location = new System.Drawing.Point(199, 9);
+            this.rdoResourceSizeLarge.Name = "rdoResourceSizeLarge";
+            this.rdoResourceSizeLarge.Size = new System.Drawing.Size(52, 17);
+            this.rdoResourceSizeLarge.TabIndex = 1;
+            this.rdoResourceSizeLarge.Text = "Large";
+            this.toolTipSetup.SetToolTip(this.rdoResourceSizeLarge, "<= 10000 books");
+            this.rdoResourceSizeLarge.UseVisualStyleBackColor = true;
+            // 
+            // rdoResourceSizeDefault
+            // 
+            this.rdoResourceSizeDefault.AutoSize = true;
+            this.rdoResourceSizeDefault.Checked = true;
+            this.rdoResourceSizeDefault.Location = new System.Drawing.Point(108, 9);
+            this.rdoResourceSizeDefault.Name = "rdoResourceSizeDefault";
+            this.rdoResourceSizeDefault.Size = new System.Drawing.Size(59, 17);
+            this.rdoResourceSizeDefault.TabIndex = 0;
+            this.rdoResourceSizeDefault.TabStop = true;
+            this.rdoResourceSizeDefault.Text = "Default";
+            this.toolTipSetup.SetToolTip(this.rdoResourceSizeDefault, "<= 2500 books");
+            this.rdoResourceSizeDefault.UseVisualStyleBackColor = true;
+            // 
+            // grpbIndexFolders
+            // 
+            this.grpbIndexFolders.Controls.Add(this.btnRemoveFolderForDoc);
+            this.grpbIndexFolders.Controls.Add(this.btnAddFolderForDoc);
+            this.grpbIndexFolders.Controls.Add(this.lstbIndexedFolders);
+            this.grpbIndexFolders.Location = new System.Drawing.Point(3, 163);
+            this.grpbIndexFolders.Name = "grpbIndexFolders";
+            this.grpbIndexFolders.Size = new System.Drawing.Size(399, 127);
+            this.grpbIndexFolders.TabIndex = 8;
+            this.grpbIndexFolders.TabStop = false;
+            this.grpbIndexFolders.Text = "Indexed folders";
+            // 
+            // btnRemoveFolderForDoc
+            // 
+            this.btnRemoveFolderForDoc.Location = new System.Drawing.Point(9, 101);
+            this.btnRemoveFolderForDoc.Name = "btnRemoveFolderForDoc";
+            this.btnRemoveFolderForDoc.Size = new System.Drawing.Size(75, 23);
+            this.btnRemoveFolderForDoc.TabIndex = 3;
+            this.btnRemoveFolderForDoc.Text = "&Remove";
+            this.btnRemoveFolderForDoc.UseVisualStyleBackColor = true;
+            this.btnRemoveFolderForDoc.Click += new System.EventHandler(this.btnRemoveFolderForDoc_Click);
+            // 
+            // btnAddFolderForDoc
+            // 
+            this.btnAddFolderForDoc.Location = new System.Drawing.Point(90, 101);
+            this.btnAddFolderForDoc.Name = "btnAddFolderForDoc";
+            this.btnAddFolderForDoc.Size = new System.Drawing.Size(75, 23);
+            this.btnAddFolderForDoc.TabIndex = 2;
+            this.btnAddFolderForDoc.Text = "&Add";
+            this.btnAddFolderForDoc.UseVisualStyleBackColor = true;
+            this.btnAddFolderForDoc.Click += new System.EventHandler(this.btnAddFolderForDoc_Click);
+            // 
+            // lstbIndexedFolders
+            // 
+            this.lstbIndexedFolders.FormattingEnabled = true;
+            this.lstbIndexedFolders.Location = new System.Drawing.Point(9, 17);
+            this.lstbIndexedFolders.Name = "lstbIndexedFolders";
+            this.lstbIndexedFolders.Size = new System.Drawing.Size(384, 82);
+            this.lstbIndexedFolders.TabIndex = 0;
+            // 
+            // grpbIpPort
+            // 
+            this.grpbIpPort.Controls.Add(this.txtPortOfIPExtractor);
+            this.grpbIpPort.Controls.Add(this.txtPortOfIP);
+            this.grpbIpPort.Controls.Add(this.txtIPOfDoc);
+            this.grpbIpPort.Location = new System.Drawing.Point(3, 296);
+            this.grpbIpPort.Name = "grpbIpPort";
+            this.grpbIpPort.Size = new System.Drawing.Size(398, 38);
+            this.grpbIpPort.TabIndex = 9;
+            this.grpbIpPort.TabStop = false;
+            this.grpbIpPort.Text = "Uri/Port/Extract Port";
+            // 
+            // txtPortOfIPExtractor
+            // 
+            this.txtPortOfIPExtractor.Location = new System.Drawing.Point(318, 14);
+            this.txtPortOfIPExtractor.Name = "txtPortOfIPExtractor";
+            this.txtPortOfIPExtractor.ReadOnly = true;
+            this.txtPortOfIPExtractor.Size = new System.Drawing.Size(75, 20);
+            this.txtPortOfIPExtractor.TabIndex = 3;
+            // 
+            // txtPortOfIP
+            // 
+            this.txtPortOfIP.Location = new System.Drawing.Point(227, 14);
+            this.txtPortOfIP.Name = "txtPortOfIP";
+            this.txtPortOfIP.ReadOnly = true;
+            this.txtPortOfIP.Size = new System.Drawing.Size(85, 20);
+            this.txtPortOfIP.TabIndex = 1;
+            // 
+            // txtIPOfDoc
+            // 
+            this.txtIPOfDoc.Location = new System.Drawing.Point(3, 14);
+            this.txtIPOfDoc.Name = "txtIPOfDoc";
+            this.txtIPOfDoc.ReadOnly = true;
+            this.txtIPOfDoc.Size = new System.Drawing.Size(218, 20);
+            this.txtIPOfDoc.TabIndex = 0;
+            // 
+            // tbpAuthors
+            // 
+            this.tbpAuthors.Controls.Add(this.grbUerPass);
+            this.tbpAuthors.Controls.Add(this.grbMACAddress);
+            this.tbpAuthors.Controls.Add(this.grpbDocDescription);
+            this.tbpAuthors.Controls.Add(this.grbOuthorInfs);
+            this.tbpAuthors.Location = new System.Drawing.Point(4, 22);
+            this.tbpAuthors.Name = "tbpAuthors";
+            this.tbpAuthors.Padding = new System.Windows.Forms.Padding(3);
+            this.tbpAuthors.Size = new System.Drawing.Size(410, 336);
+            this.tbpAuthors.TabIndex = 1;
+            this.tbpAuthors.Text = "Authors";
+            this.tbpAuthors.UseVisualStyleBackColor = true;
+            // 
+            // grbUerPass
+            // 
+            this.grbUerPass.Controls.Add(this.txtPass);
+            this.grbUerPass.Controls.Add(this.txtUserName);
+            this.grbUerPass.Location = new System.Drawing.Point(1, 290);
+            this.grbUerPass.Name = "grbUerPass";
+            this.grbUerPass.Size = new System.Drawing.Size(409, 42);
+            this.grbUerPass.TabIndex = 3;
+            this.grbUerPass.TabStop = false;
+            this.grbUerPass.Text = "User/Pass";
+            // 
+            // txtPass
+            // 
+            this.txtPass.Location = new System.Drawing.Point(220, 16);
+            this.txtPass.Name = "txtPass";
+            this.txtPass.Size = new System.Drawing.Size(186, 20);
+            this.txtPass.TabIndex = 1;
+            this.txtPass.UseSystemPasswordChar = true;
+            // 
+            // txtUserName
+            // 
+            this.txtUserName.Location = new System.Drawing.Point(3, 16);
+            this.txtUserName.Name = "txtUserName";
+            this.txtUserName.Size = new System.Drawing.Size(211, 20);
+            this.txtUserName.TabIndex = 0;
+            // 
+            // grbMACAddress
+            // 
+            this.grbMACAddress.Controls.Add(this.txtMACAddress);
+            this.grbMACAddress.Location = new System.Drawing.Point(0, 245);
+            this.grbMACAddress.Name = "grbMACAddress";
+            this.grbMACAddress.Size = new System.Drawing.Size(410, 45);
+            this.grbMACAddress.TabIndex = 2;
+            this.grbMACAddress.TabStop = false;
+            this.grbMACAddress.Text = "Reserved informations:";
+            // 
+            // txtMACAddress
+            // 
+            this.txtMACAddress.Dock = System.Windows.Forms.DockStyle.Top;
+            this.txtMACAddress.Location = new System.Drawing.Point(3, 16);
+            this.txtMACAddress.Name = "txtMACAddress";
+            this.txtMACAddress.PasswordChar = '#';
+            this.txtMACAddress.ReadOnly = true;
+            this.txtMACAddress.Size = new System.Drawing.Size(404, 20);
+            this.txtMACAddress.TabIndex = 0;
+            // 
+            // grpbDocDescription
+            // 
+            this.grpbDocDescription.Controls.Add(this.txtDocDesc);
+            this.grpbDocDescription.Location = new System.Drawing.Point(0, 114);
+            this.grpbDocDescription.Name = "grpbDocDescription";
+            this.grpbDocDescription.Size = new System.Drawing.Size(413, 129);
+            this.grpbDocDescription.TabIndex = 1;
+            this.grpbDocDescription.TabStop = false;
+            this.grpbDocDescription.Text = "Document description";
+            // 
+            // txtDocDesc
+            // 
+            this.txtDocDesc.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtDocDesc.Location = new System.Drawing.Point(3, 16);
+            this.txtDocDesc.Multiline = true;
+            this.txtDocDesc.Name = "txtDocDesc";
+            this.txtDocDesc.Size = new System.Drawing.Size(407, 110);
+            this.txtDocDesc.TabIndex = 0;
+            // 
+            // grbOuthorInfs
+            // 
+            this.grbOuthorInfs.Controls.Add(this.txtbAuthorInfors);
+            this.grbOuthorInfs.Location = new System.Drawing.Point(0, 0);
+            this.grbOuthorInfs.Name = "grbOuthorInfs";
+            this.grbOuthorInfs.Size = new System.Drawing.Size(410, 108);
+            this.grbOuthorInfs.TabIndex = 0;
+            this.grbOuthorInfs.TabStop = false;
+            this.grbOuthorInfs.Text = "Author information:";
+            // 
+            // txtbAuthorInfors
+            // 
+            this.txtbAuthorInfors.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtbAuthorInfors.Location = new System.Drawing.Point(3, 16);
+            this.txtbAuthorInfors.Multiline = true;
+            this.txtbAuthorInfors.Name = "txtbAuthorInfors";
+            this.txtbAuthorInfors.Size = new System.Drawing.Size(404, 89);
+            this.txtbAuthorInfors.TabIndex = 0;
+            // 
+            // tbpIndexPlan
+            // 
+            this.tbpIndexPlan.CausesValidation = false;
+            this.tbpIndexPlan.Controls.Add(this.grpbIndexOption);
+            this.tbpIndexPlan.Location = new System.Drawing.Point(4, 22);
+            this.tbpIndexPlan.Name = "tbpIndexPlan";
+            this.tbpIndexPlan.Padding = new System.Windows.Forms.Padding(3);
+            this.tbpIndexPlan.Size = new System.Drawing.Size(410, 336);
+            this.tbpIndexPlan.TabIndex = 3;
+            this.tbpIndexPlan.Text = "Index options";
+            this.tbpIndexPlan.UseVisualStyleBackColor = true;
+            // 
+            // grpbIndexOption
+            // 
+            this.grpbIndexOption.Controls.Add(this.rdbIndexMixMode);
+            this.grpbIndexOption.Controls.Add(this.rdbIndexAtConcurrent);
+            this.grpbIndexOption.Controls.Add(this.rdbIndexAtIdle);
+            this.grpbIndexOption.Location = new System.Drawing.Point(0, 0);
+            this.grpbIndexOption.Name = "grpbIndexOption";
+            this.grpbIndexOption.Size = new System.Drawing.Size(410, 42);
+            this.grpbIndexOption.TabIndex = 0;
+            this.grpbIndexOption.TabStop = false;
+            this.grpbIndexOption.Text = "Index when";
+            // 
+            // rdbIndexMixMode
+            // 
+            this.rdbIndexMixMode.AutoSize = true;
+            this.rdbIndexMixMode.Location = new System.Drawing.Point(186, 16);
+            this.rdbIndexMixMode.Name = "rdbIndexMixMode";
+            this.rdbIndexMixMode.Size = new System.Drawing.Size(70, 17);
+            this.rdbIndexMixMode.TabIndex = 2;
+            this.rdbIndexMixMode.Text = "Mix mode";
+            this.rdbIndexMixMode.UseVisualStyleBackColor = true;
+            // 
+            // rdbIndexAtConcurrent
+            // 
+            this.rdbIndexAtConcurrent.AutoSize = true;
+            this.rdbIndexAtConcurrent.Location = new System.Drawing.Point(95, 16);
+            this.rdbIndexAtConcurrent.Name = "rdbIndexAtConcurrent";
+            this.rdbIndexAtConcurrent.Size = new System.Drawing.Size(77, 17);
+            this.rdbIndexAtConcurrent.TabIndex = 1;
+            this.rdbIndexAtConcurrent.Text = "Concurrent";
+            this.rdbIndexAtConcurrent.UseVisualStyleBackColor = true;
+            // 
+            // rdbIndexAtIdle
+            // 
+            this.rdbIndexAtIdle.AutoSize = true;
+            this.rdbIndexAtIdle.Checked = true;
+            this.rdbIndexAtIdle.Location = new System.Drawing.Point(26, 16);
+            this.rdbIndexAtIdle.Name = "rdbIndexAtIdle";
+            this.rdbIndexAtIdle.Size = new System.Drawing.Size(42, 17);
+            this.rdbIndexAtIdle.TabIndex = 0;
+            this.rdbIndexAtIdle.TabStop = true;
+            this.rdbIndexAtIdle.Text = "Idle";
+            this.rdbIndexAtIdle.UseVisualStyleBackColor = true;
+            // 
+            // btnOK
+            // 
+            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnOK.Location = new System.Drawing.Point(266, 372);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(75, 23);
+            this.btnOK.TabIndex = 1;
+            this.btnOK.Text = "OK";
+            this.btnOK.UseVisualStyleBackColor = true;
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnCancel.Location = new System.Drawing.Point(347, 372);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(75, 23);
+            this.btnCancel.TabIndex = 2;
+            this.btnCancel.Text = "Cancel";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            // 
+            // DocumentFrm
+            // 
+            this.AcceptButton = this.btnOK;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.btnCancel;
+            this.ClientSize = new System.Drawing.Size(426, 402);
+            this.Controls.Add(this.tbctrol);
+            this.Controls.Add(this.btnOK);
+            this.Controls.Add(this.btnCancel);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "DocumentFrm";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "New Document";
+            this.tbctrol.ResumeLayout(false);
+            this.tbpGeneral.ResumeLayout(false);
+            this.flpnelDocInfors.ResumeLayout(false);
+            this.grpbDocName.ResumeLayout(false);
+            this.grpbDocName.PerformLayout();
+            this.grpbStoragedFolder.ResumeLayout(false);
+            this.grpbStoragedFolder.PerformLayout();
+            this.grpbFileTypes.ResumeLayout(false);
+            this.grpbFileTypes.PerformLayout();
+            this.grpbDocumentSize.ResumeLayout(false);
+            this.grpbDocumentSize.PerformLayout();
+            this.grpbIndexFolders.ResumeLayout(false);
+            this.grpbIpPort.ResumeLayout(false);
+            this.grpbIpPort.PerformLayout();
+            this.tbpAuthors.ResumeLayout(false);
+            this.grbUerPass.ResumeLayout(false);
+            this.grbUerPass.PerformLayout();
+            this.grbMACAddress.ResumeLayout(false);
+            this.grbMACAddress.PerformLayout();
+            this.grpbDocDescription.ResumeLayout(false);
+            this.grpbDocDescription.PerformLayout();
+            this.grbOuthorInfs.ResumeLayout(false);
+            this.grbOuthorInfs.PerformLayout();
+            this.tbpIndexPlan.ResumeLayout(false);
+            this.grpbIndexOption.ResumeLayout(false);
+            this.grpbIndexOption.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        private System.Windows.Forms.TabControl tbctrol;
+        private System.Windows.Forms.TabPage tbpGeneral;
+        private System.Windows.Forms.FlowLayoutPanel flpnelDocInfors;
+        private System.Windows.Forms.GroupBox grpbDocName;
+        public System.Windows.Forms.TextBox txtDocumentName;
+        public System.Windows.Forms.Label lblDocumentKeyID;
+        private System.Windows.Forms.GroupBox grpbStoragedFolder;
+        private System.Windows.Forms.Button btnStoragedFolderSelecter;
+        public System.Windows.Forms.TextBox txtStoragedFolder;
+        private System.Windows.Forms.GroupBox grpbFileTypes;
+        public System.Windows.Forms.CheckBox chkbIndexFile_docx;
+        public System.Windows.Forms.CheckBox chkbIndexFile_pdf;
+        public System.Windows.Forms.CheckBox chkbIndexFile_chm;
+        public System.Windows.Forms.CheckBox chkbIndexFile_htlm;
+        public System.Windows.Forms.CheckBox chkbIndexFile_txt;
+        private System.Windows.Forms.GroupBox grpbDocumentSize;
+        public System.Windows.Forms.RadioButton rdoResourceSizeHug;
+        public System.Windows.Forms.RadioButton rdoResourceSizeLarge;
+        public System.Windows.Forms.RadioButton rdoResourceSizeDefault;
+        private System.Windows.Forms.GroupBox grpbIndexFolders;
+        private System.Windows.Forms.Button btnRemoveFolderForDoc;
+        private System.Windows.Forms.Button btnAddFolderForDoc;
+        public System.Windows.Forms.ListBox lstbIndexedFolders;
+        private System.Windows.Forms.GroupBox grpbIpPort;
+        public System.Windows.Forms.TextBox txtPortOfIPExtractor;
+        public System.Windows.Forms.TextBox txtPortOfIP;
+        public System.Windows.Forms.TextBox txtIPOfDoc;
+        private System.Windows.Forms.TabPage tbpAuthors;
+        private System.Windows.Forms.GroupBox grbUerPass;
+        public System.Windows.Forms.TextBox txtPass;
+        public System.Windows.Forms.TextBox txtUserName;
+        private System.Windows.Forms.GroupBox grbMACAddress;
+        public System.Windows.Forms.TextBox txtMACAddress;
+        private System.Windows.Forms.GroupBox grpbDocDescription;
+        public System.Windows.Forms.TextBox txtDocDesc;
+        private System.Windows.Forms.GroupBox grbOuthorInfs;
+        public System.Windows.Forms.TextBox txtbAuthorInfors;
+        private System.Windows.Forms.TabPage tbpIndexPlan;
+        private System.Windows.Forms.GroupBox grpbIndexOption;
+        public System.Windows.Forms.RadioButton rdbIndexMixMode;
+        public System.Windows.Forms.RadioButton rdbIndexAtConcurrent;
+        public System.Windows.Forms.RadioButton rdbIndexAtIdle;
+        private System.Windows.Forms.Button btnOK;
+        private System.Windows.Forms.Button btnCancel;
+        private System.Windows.Forms.ToolTip toolTipSetup;
+    }
+}

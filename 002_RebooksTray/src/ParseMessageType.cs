@@ -1,0 +1,8 @@
+namespace RebooksTray
+{
+    public enum ParseMessageType
+    {
+        None,
+        Info
+    }
+}

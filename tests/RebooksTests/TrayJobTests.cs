@@ -1,0 +1,98 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using RebooksTray;
+using RebooksTray.Fomrs;
+using Xunit;
+
+namespace RebooksTests
+{
+    public class SettingsTests
+    {
+        [Fact]
+        public void SavedSettingsLoadBackInANewConfig()
+        {
+            string sFolder = Path.Combine(Path.GetTempPath(), "config-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sFolder);
+            try
+            {
+                RmdConfig oConfig = new RmdConfig(sFolder, "RmdConfig.dat");
+                oConfig.AddKeyValue("doc-DocName", "Novels");
+                oConfig.AddKeyValue("doc-sDocPortField", 2001);
+                oConfig.AddKeyValue("doc-sDocPortField", 2003);
+                Assert.True(oConfig.SaveConfig());
+
+                RmdConfig oLoaded = new RmdConfig(sFolder, "RmdConfig.dat");
+
+                Assert.Equal("Novels", oLoaded.GetStrValue("doc-DocName"));
+                Assert.Equal(2003, oLoaded.GetIntValue("doc-sDocPortField"));
+                Assert.Equal(0, oLoaded.GetIntValue(ConstDefines.m_scTotalDocKey));
+                Assert.Equal(-1, oLoaded.GetIntValue("missing"));
+            }
+            finally
+            {
+                Directory.Delete(sFolder, true);
+            }
+        }
+    }
+
+    [Collection("default config")]
+    public class DefaultDocumentTests
+    {
+        private readonly DefaultConfigFixture m_oConfig;
+
+        public DefaultDocumentTests(DefaultConfigFixture oConfig)
+        {
+            m_oConfig = oConfig;
+            m_oConfig.Reset();
+            ComFuncs.IsConfigDocument();
+            ComFuncs.BuildDefaultDocument();
+        }
+
+        [Fact]
+        public void TheDefaultDocumentBecomesCurrentWithTheFirstPort()
+        {
+            ConstDefines.DetectCrrDocument();
+
+            Assert.True(ComFuncs.IsConfigDocument());
+            Assert.Equal(ConstDefines.m_DefaultDocName, ConstDefines.m_CrrDocumentName);
+            Assert.NotEqual("", ConstDefines.m_CrrDocumentKeyID);
+            Assert.Equal(ConstDefines.m_iStartPortEachDoc.ToString(), ComFuncs.GetPortOfDocument());
+        }
+
+        [Fact]
+        public void EnterInTheQueryBoxListsTheEnginesResultsAndSuggestedWords()
+        {
+            string sReply = "copper <b>beech trees" + ConstDefines.m_UriLinkStart + "/books/trees.htm" + ConstDefines.m_UriLinkEnd + ConstDefines.m_BreakLineForSugg
+                          + "a <b>beech hedge" + ConstDefines.m_UriLinkStart + "/books/hedge.pdf" + ConstDefines.m_UriLinkEnd + ConstDefines.m_BreakLineForSugg
+                          + ConstDefines.m_sMarkSuggTrailWords + "trees hedge ";
+            using (FakeEngine oEngine = new FakeEngine(int.Parse(ComFuncs.GetPortOfDocument()), s => sReply))
+            using (Rebooks oWindow = new Rebooks())
+            {
+                Private.Field<TextBox>(oWindow, "txtQuery").Text = " beech ";
+                Private.Call(oWindow, "txtbQuery_KeyPress", oWindow, new KeyPressEventArgs('\r'));
+
+                MessageListBox lstbSearchout = Private.Field<MessageListBox>(oWindow, "lstbSearchout");
+                Assert.Equal(ConstDefines.m_csPrefixRequestFromSrch + "beech ", Assert.Single(oEngine.Requests));
+                Assert.Equal(2, lstbSearchout.Items.Count);
+                Assert.Equal("copper <b>beech trees", lstbSearchout.Items[0].MessageText);
+                Assert.Equal("a <b>beech hedge", lstbSearchout.Items[1].MessageText);
+                Assert.Contains("trees", Private.Field<ListBox>(oWindow, "lstbSugWords").Items.Cast<object>());
+            }
+        }
+
+        [Fact]
+        public void MySocketClientCarriesSeveralRequestsOnOneConnection()
+        {
+            using (FakeEngine oEngine = new FakeEngine(int.Parse(ComFuncs.GetPortOfDocument()), s => "reply to " + s))
+            {
+                MySocketClient oClient = new MySocketClient();
+
+                Assert.Equal("reply to first", oClient.GetSearch("first"));
+                Assert.Equal("reply to zweite ü", oClient.GetSearch("zweite ü"));
+                oClient.CloseSocket();
+            }
+        }
+    }
+}
