@@ -36,6 +36,15 @@ namespace System.ServiceProcess
             }
         }
 
+        /// <summary>
+        /// What a service stand-in does when run with " -i": installs itself under its name.
+        /// </summary>
+        public static void Register(string sServiceName, string sExecutable)
+        {
+            Directory.CreateDirectory(m_sFolder);
+            File.WriteAllText(Path.Combine(m_sFolder, sServiceName + ".service"), sExecutable);
+        }
+
         public static ServiceController[] GetServices()
         {
             List<ServiceController> services = new List<ServiceController>();

@@ -33,7 +33,7 @@ namespace RebooksTray
             string sLink;
 
             int iLinestatIndex = sSuggFromEnfinge.IndexOf(ConstDefines.m_sMarkSuggTrailWords);
-            m_sOutTrailSuggWords = "";// the result only for determing if it is empty, don't contain real value.
+            m_sOutTrailSuggWords = "";// the suggested words, trimmed; ShowSuggWord takes them back with a space after the last.
             if (iLinestatIndex > 0)
             {
                 m_sOutTrailSuggWords = sSuggFromEnfinge.Substring(iLinestatIndex + ConstDefines.m_sMarkSuggTrailWords.Length);

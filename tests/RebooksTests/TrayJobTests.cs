@@ -78,7 +78,35 @@ namespace RebooksTests
                 Assert.Equal(2, lstbSearchout.Items.Count);
                 Assert.Equal("copper <b>beech trees", lstbSearchout.Items[0].MessageText);
                 Assert.Equal("a <b>beech hedge", lstbSearchout.Items[1].MessageText);
-                Assert.Contains("trees", Private.Field<ListBox>(oWindow, "lstbSugWords").Items.Cast<object>());
+                Assert.Equal(new object[] { "trees", "hedge" }, Private.Field<ListBox>(oWindow, "lstbSugWords").Items.Cast<object>());
+            }
+        }
+
+        [Fact]
+        public void TheStatsTabListsEachFileOfTheDiaryWithItsState()
+        {
+            ConstDefines.DetectCrrDocument();
+            string sStorage = ComFuncs.AutoDetectPath() + ConstDefines.m_DefaultDocName;
+            Directory.CreateDirectory(Path.GetDirectoryName(ConstDefines.m_sExtractDiariesFile));
+            File.WriteAllLines(ConstDefines.m_sExtractDiariesFile, new[] {
+                "/out/0-good.pdf.txt'''Value_iSrcValue_i'''/books/good.pdf",
+                ConstDefines.m_scPrefixUseToMarkAsItemID + "'''Value_iSttValue_i'''2'''Value_iKeyValue_i'''/out/0-good.pdf.txt",
+                "/out/1-bad.doc.txt'''Value_iSrcValue_i'''/books/bad.doc",
+                ConstDefines.m_scPrefixUseToMarkAsItemID + "'''Value_iSttValue_i'''1'''Value_iKeyValue_i'''/out/1-bad.doc.txt" });
+            try
+            {
+                using (Rebooks oWindow = new Rebooks())
+                {
+                    ListView listVFileStats = Private.Field<ListView>(oWindow, "listVFileStats");
+                    string[] rows = listVFileStats.Items.Cast<ListViewItem>()
+                        .Select(row => string.Join("|", row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text))).ToArray();
+
+                    Assert.Equal(new[] { "Done|#None|/books/good.pdf", "#Error|#None|/books/bad.doc" }, rows);
+                }
+            }
+            finally
+            {
+                Directory.Delete(sStorage, true);
             }
         }
 

@@ -429,7 +429,7 @@ namespace RebooksTray.Fomrs
                         }
                         if (m_OutputParser.m_sOutTrailSuggWords != "")
                         {
-                            ShowSuggWord(m_OutputParser.m_sOutTrailSuggWords);
+                            ShowSuggWord(m_OutputParser.m_sOutTrailSuggWords + " ");
                         }
                     }
                     else
@@ -637,6 +637,7 @@ namespace RebooksTray.Fomrs
                 // arrays in m_oOutputInfors.
                 int iSel = int.Parse(this.lstbSearchout.SelectedIndex.ToString());
                 this.toolTipRebooks.ToolTipTitle = ComFuncs.GetOnlyFileNameFrom(this.m_oOutputInfors.m_SggLinks[iSel]);
+                this.toolTipRebooks.SetToolTip(this.lstbSearchout, this.m_oOutputInfors.m_SggLinks[iSel]);
                 this.toolTipRebooks.Active = true;
             }
         }
