@@ -26,7 +26,15 @@ namespace ATLSOCKETUTILSLib
 
         public int IsConnected
         {
-            get { return (m_oClient != null && m_oClient.Connected) ? 1 : 0; }
+            get
+            {
+                // A socket that polls readable with nothing to read has been closed by its peer.
+                if (m_oClient != null && m_oClient.Client.Poll(0, SelectMode.SelectRead) && m_oClient.Available == 0)
+                {
+                    Disconnect();
+                }
+                return (m_oClient != null && m_oClient.Connected) ? 1 : 0;
+            }
         }
 
         public void Connect(string sIP, string sPort)

@@ -17,6 +17,9 @@ namespace RebooksTray
         private void btnSetupDocClose_Click(object sender, EventArgs e)
         {
             m_pRmdConfig.SaveConfig();
+            // Read again, so that the two fields name the document checked when the dialog closes.
+            m_sFirstCheckedDocKeyID = m_sFirstCheckedDocName = "";
+            ShowConfigInfors();
             this.Close();
         }
 

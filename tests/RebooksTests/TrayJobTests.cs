@@ -111,6 +111,27 @@ namespace RebooksTests
         }
 
         [Fact]
+        public void SetupNamesTheDocumentCheckedWhenItCloses()
+        {
+            RmdConfig oConfig = new RmdConfig();
+            oConfig.AddKeyValue(ConstDefines.m_scPrefixDocKeyID + "1", "orchard-key");
+            oConfig.AddKeyValue(ConstDefines.m_scTotalDocKey, 2);
+            oConfig.AddKeyValue("orchard-key" + ConstDefines.m_scDocNameField, "Orchard");
+            oConfig.AddKeyValue("orchard-key" + ConstDefines.m_scDocCheckedField, 0);
+            oConfig.SaveConfig();
+
+            using (Rmdtrayform oSetup = new Rmdtrayform())
+            {
+                Assert.Equal(ConstDefines.m_DefaultDocName, oSetup.m_sFirstCheckedDocName);
+                Private.Field<CheckedListBox>(oSetup, "Chklstb").SetItemChecked(1, true);
+                Private.Call(oSetup, "btnSetupDocClose_Click", oSetup, EventArgs.Empty);
+
+                Assert.Equal("orchard-key", oSetup.m_sFirstCheckedDocKeyID);
+                Assert.Equal("Orchard", oSetup.m_sFirstCheckedDocName);
+            }
+        }
+
+        [Fact]
         public void MySocketClientCarriesSeveralRequestsOnOneConnection()
         {
             using (FakeEngine oEngine = new FakeEngine(int.Parse(ComFuncs.GetPortOfDocument()), s => "reply to " + s))

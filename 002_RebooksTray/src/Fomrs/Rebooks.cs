@@ -268,6 +268,8 @@ namespace RebooksTray.Fomrs
                 string sFirstCheckedDocKeyID = frmRmdTray.m_sFirstCheckedDocKeyID;
                 string sFirstCheckedDocName = frmRmdTray.m_sFirstCheckedDocName;
 
+                // Also points the extraction diary the Stats tab reads at the document now checked.
+                ConstDefines.DetectCrrDocument();
                 ConstDefines.m_CrrDocumentName = sFirstCheckedDocName;
                 ConstDefines.m_CrrDocumentKeyID = sFirstCheckedDocKeyID;
 
