@@ -35,6 +35,8 @@ namespace RmdSevices
             ConstDefines.DetectCrrDocument();
             TcpListener oListener = new TcpListener(IPAddress.Loopback, int.Parse(ComFuncs.GetPortOfDocument()));
             oListener.Start();
+            // What the extraction service has written so far is indexed before the first request.
+            ExtractedFiles();
 
             IShareMemObj oShareMem = new ShareMemObjClass();
             oShareMem.OpenShareMem();
@@ -118,10 +120,6 @@ namespace RmdSevices
             int iResults = 0;
             foreach (KeyValuePair<string, string> extracted in ExtractedFiles())
             {
-                lock (m_setFilesRead)
-                {
-                    m_setFilesRead.Add(extracted.Key);
-                }
                 foreach (string sLine in File.ReadAllLines(extracted.Key))
                 {
                     if (iResults == ConstDefines.m_iLinkPerPage)
@@ -157,7 +155,9 @@ namespace RmdSevices
         }
 
         /// <summary>
-        /// Destination file and source file of each extraction the diary lists with status 2.
+        /// Destination file and source file of each extraction the diary lists with status 2 (extracted) or 4
+        /// (indexed). Each status 2 item read is marked as indexed: its status digit in the diary becomes 4,
+        /// changed in place, so that a diary the extraction service is still writing is not disturbed.
         /// </summary>
         private static List<KeyValuePair<string, string>> ExtractedFiles()
         {
@@ -167,17 +167,38 @@ namespace RmdSevices
             {
                 return extracted;
             }
-            string[] lines = File.ReadAllLines(ConstDefines.m_sExtractDiariesFile);
-            foreach (string sLine in lines.Where(l => l.StartsWith(ConstDefines.m_scPrefixUseToMarkAsItemID)))
+            using (FileStream oDiary = new FileStream(ConstDefines.m_sExtractDiariesFile, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
             {
-                string[] fields = sLine.Substring(ConstDefines.m_scPrefixUseToMarkAsItemID.Length).Split(new[] { sOpen, sClose }, StringSplitOptions.None);
-                // fields: "", "Stt", status, "Key", destination
-                if (fields.Length == 5 && fields[2] == "2")
+                // The text after the last line break is a line still being written, and is left for a later read.
+                string[] lines = new StreamReader(oDiary, Encoding.UTF8, false).ReadToEnd().Split('\n');
+                long lNextLine = 0;
+                for (int i = 0; i < lines.Length - 1; i++)
                 {
-                    string sSourceLine = lines.FirstOrDefault(l => l.StartsWith(fields[4] + sOpen + "Src" + sClose));
-                    if (sSourceLine != null && File.Exists(fields[4]))
+                    long lLineStart = lNextLine;
+                    lNextLine += Encoding.UTF8.GetByteCount(lines[i]) + 1;
+                    string sLine = lines[i].TrimEnd('\r');
+                    if (!sLine.StartsWith(ConstDefines.m_scPrefixUseToMarkAsItemID))
                     {
-                        extracted.Add(new KeyValuePair<string, string>(fields[4], sSourceLine.Substring(fields[4].Length + sOpen.Length + 3 + sClose.Length)));
+                        continue;
+                    }
+                    string[] fields = sLine.Substring(ConstDefines.m_scPrefixUseToMarkAsItemID.Length).Split(new[] { sOpen, sClose }, StringSplitOptions.None);
+                    // fields: "", "Stt", status, "Key", destination
+                    if (fields.Length == 5 && (fields[2] == "2" || fields[2] == "4"))
+                    {
+                        string sSourceLine = lines.FirstOrDefault(l => l.StartsWith(fields[4] + sOpen + "Src" + sClose));
+                        if (sSourceLine != null && File.Exists(fields[4]))
+                        {
+                            extracted.Add(new KeyValuePair<string, string>(fields[4], sSourceLine.TrimEnd('\r').Substring(fields[4].Length + sOpen.Length + 3 + sClose.Length)));
+                            lock (m_setFilesRead)
+                            {
+                                m_setFilesRead.Add(fields[4]);
+                            }
+                            if (fields[2] == "2")
+                            {
+                                oDiary.Seek(lLineStart + Encoding.UTF8.GetByteCount(ConstDefines.m_scPrefixUseToMarkAsItemID + sOpen + "Stt" + sClose), SeekOrigin.Begin);
+                                oDiary.WriteByte((byte)'4');
+                            }
+                        }
                     }
                 }
             }

@@ -92,7 +92,9 @@ namespace RebooksTests
                 "/out/0-good.pdf.txt'''Value_iSrcValue_i'''/books/good.pdf",
                 ConstDefines.m_scPrefixUseToMarkAsItemID + "'''Value_iSttValue_i'''2'''Value_iKeyValue_i'''/out/0-good.pdf.txt",
                 "/out/1-bad.doc.txt'''Value_iSrcValue_i'''/books/bad.doc",
-                ConstDefines.m_scPrefixUseToMarkAsItemID + "'''Value_iSttValue_i'''1'''Value_iKeyValue_i'''/out/1-bad.doc.txt" });
+                ConstDefines.m_scPrefixUseToMarkAsItemID + "'''Value_iSttValue_i'''1'''Value_iKeyValue_i'''/out/1-bad.doc.txt",
+                "/out/2-read.htm.txt'''Value_iSrcValue_i'''/books/read.htm",
+                ConstDefines.m_scPrefixUseToMarkAsItemID + "'''Value_iSttValue_i'''4'''Value_iKeyValue_i'''/out/2-read.htm.txt" });
             try
             {
                 using (Rebooks oWindow = new Rebooks())
@@ -101,7 +103,7 @@ namespace RebooksTests
                     string[] rows = listVFileStats.Items.Cast<ListViewItem>()
                         .Select(row => string.Join("|", row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text))).ToArray();
 
-                    Assert.Equal(new[] { "Done|#None|/books/good.pdf", "#Error|#None|/books/bad.doc" }, rows);
+                    Assert.Equal(new[] { "Done|#None|/books/good.pdf", "#Error|#None|/books/bad.doc", "Done|Done|/books/read.htm" }, rows);
                 }
             }
             finally
