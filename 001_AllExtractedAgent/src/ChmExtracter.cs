@@ -120,11 +120,11 @@ namespace AllExtractedAgent
                 .Replace("&nbsp;", "")
             .Replace("&lt;", "");
 
-            sHtmlBodyOut = System.Text.RegularExpressions.Regex.Replace(sHtmlBodyOut,"<!--.+-|>", " ").Replace("&gt;","");
+            sHtmlBodyOut = System.Text.RegularExpressions.Regex.Replace(sHtmlBodyOut,"<!--.*?-->", " ").Replace("&gt;","");
 
             // Order matters: indentation after newlines goes first, then CR runs become LF and LF
             // runs collapse, so "\r\n" ends as "\n".
-            sHtmlBodyOut = System.Text.RegularExpressions.Regex.Replace(sHtmlBodyOut, "\n +", "");
+            sHtmlBodyOut = System.Text.RegularExpressions.Regex.Replace(sHtmlBodyOut, "\n +", "\n");
             sHtmlBodyOut = System.Text.RegularExpressions.Regex.Replace(sHtmlBodyOut, "\r+", "\n");
             sHtmlBodyOut = System.Text.RegularExpressions.Regex.Replace(sHtmlBodyOut, "\n+", "\n");
             

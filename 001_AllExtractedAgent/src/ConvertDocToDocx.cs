@@ -22,19 +22,26 @@ namespace AllExtractedAgent
             app.Visible = false;
 
 
-            // If Open or SaveAs throws, Close and Quit are skipped, so the Word process keeps
+            // Close and Quit run even when Open or SaveAs throws, so no Word process is left
             // running.
-            DocumentClass doc = OpenDocument(app, sFileNameOfDoc, false);
-            SaveDocAsDocx(app, doc, sFileNameOfDocx);
+            DocumentClass doc = null;
+            try
+            {
+                doc = OpenDocument(app, sFileNameOfDoc, false);
+                SaveDocAsDocx(app, doc, sFileNameOfDocx);
+            }
+            finally
+            {
+                Object save = Missing.Value;
+                Object missing = Missing.Value;
 
-            Object save = Missing.Value;
-            Object missing = Missing.Value;
-
-            // Passing Missing for SaveChanges leaves the choice to Word's default.
-            doc.Close(ref save, ref missing, ref missing);
-            // False for SaveChanges quits without saving again, since the document was already
-            // written by SaveAs.
-            app.Quit(ref ObjectConstants.False, ref ObjectConstants.MissingValue, ref ObjectConstants.MissingValue);
+                // Passing Missing for SaveChanges leaves the choice to Word's default.
+                if (doc != null)
+                    doc.Close(ref save, ref missing, ref missing);
+                // False for SaveChanges quits without saving again, since the document was already
+                // written by SaveAs.
+                app.Quit(ref ObjectConstants.False, ref ObjectConstants.MissingValue, ref ObjectConstants.MissingValue);
+            }
         }
 
 

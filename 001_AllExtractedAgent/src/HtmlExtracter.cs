@@ -44,7 +44,7 @@ namespace AllExtractedAgent
             str[8, 1] = "&#162; ";
             str[8, 2] = "¢";
             str[9, 0] = ("&pound; ");
-            str[9, 1] = ("#163; ");
+            str[9, 1] = ("&#163; ");
             str[9, 2] = "£";
             str[10, 0] = "&yen; ";
             str[10, 1] = "&#165; ";
@@ -424,16 +424,16 @@ namespace AllExtractedAgent
         public static string[,] AsciiChar;
 
         /// <summary>
-        /// Slides a six-character window over the source and, on seeing " &lt;title", returns the
+        /// Slides a seven-character window over the source and, on seeing " &lt;title", returns the
         /// text between the next '&gt;' and the following '&lt;', trimmed. If there is no title it
-        /// returns the last six characters seen, trimmed.
+        /// returns the last seven characters seen, trimmed.
         /// </summary>
         public static string GetTitle(string Source)
         {
             int Field = Source.Length;
-            // Starting the window with six spaces means "<title" at the very start of the source
+            // Starting the window with seven spaces means "<title" at the very start of the source
             // still matches with its leading space.
-            string SubString = "      ";//标题起始标志
+            string SubString = "       ";//标题起始标志
             char newChar;
             for (int i = 0; i < Field; i++)
             {
@@ -587,23 +587,32 @@ namespace AllExtractedAgent
                         if (newChar == ';')
                         {
                             int p;
-                            if ((p = Find(AsciiFilter, "&")) >= 0)		//检测效标过滤器中是否有&
+                            // The entity starts at the last '&', so a bare '&' or an unknown
+                            // entity before it is passed over, and only the copy drops what
+                            // stands before it, keeping the window at its full width.
+                            if ((p = AsciiFilter.LastIndexOf('&')) >= 0)		//检测效标过滤器中是否有&
                             {
-                                AsciiFilter = AsciiFilter.Remove(0, p);	//清除&前面的所有字符
-                                string AsciiMatch = FilterAscii(AsciiFilter.Trim() + " ");
+                                string AsciiMatch = FilterAscii(AsciiFilter.Remove(0, p).Trim() + " ");	//清除&前面的所有字符
                                 if (AsciiMatch != "NULL")
                                 {	//在ascii码检测器中有匹配
                                     // p is the entity length minus its final ';'. For example
                                     // "&amp;" gives p = 4, which removes the "&amp" already
                                     // written to Text before the decoded character is appended.
-                                    p = AsciiFilter.Length - 1;
+                                    p = AsciiFilter.Length - p - 1;
                                     newChar = Convert.ToChar(AsciiMatch.Substring(AsciiMatch.Length - 1, 1));//读入匹配的ascii码字符
-                                    // Assumes the earlier entity characters were copied into Text
-                                    // as they went by; if they were only buffered, this removes
-                                    // unrelated text or throws.
-                                    Text = Text.Remove(Text.Length - p, p);//清除原字符实体类型
+                                    // The earlier entity characters went into Text as they went
+                                    // by, or into TextBuffer while PF is false (inside a tag or
+                                    // before the first one); they are replaced where they are.
+                                    if (PF)
+                                    {
+                                        Text = Text.Remove(Text.Length - p, p);//清除原字符实体类型
+                                        Text += newChar;//输出匹配的ascii码字符到文本中
+                                    }
+                                    else
+                                    {
+                                        TextBuffer = TextBuffer.Remove(TextBuffer.Length - p, p) + newChar;
+                                    }
                                     AsciiFilter = "          ";	//清空ascii码检测器
-                                    Text += newChar;//输出匹配的ascii码字符到文本中
                                     // continue skips the usual window trimming, which is fine
                                     // because AsciiFilter was just reset to ten spaces.
                                     continue;
@@ -738,13 +747,11 @@ namespace AllExtractedAgent
             string sHtmlBodyOut = Regex.Replace(sHtmlBodyIn, @"\t+", " ");
             sHtmlBodyOut = sHtmlBodyOut.Replace("&nbsp;", "");
             sHtmlBodyOut = sHtmlBodyOut.Replace("&lt;", "");
-            // With ".+" greedy and "-|>" as alternatives, this replaces every '>' and everything
-            // from "<!--" to the last '-' on the line.
-            sHtmlBodyOut = Regex.Replace(sHtmlBodyOut, "<!--.+-|>", " ");
+            // Each comment, from "<!--" to the nearest "-->", becomes one space.
+            sHtmlBodyOut = Regex.Replace(sHtmlBodyOut, "<!--.*?-->", " ");
             sHtmlBodyOut = sHtmlBodyOut.Replace("&gt;", "");
-            // Runs before the CR-to-LF steps, so it strips the newline and the indentation after
-            // it, joining lines whose break was "\n" followed by spaces.
-            sHtmlBodyOut = Regex.Replace(sHtmlBodyOut, @"\n +", "");
+            // Runs before the CR-to-LF steps and strips the indentation after each newline.
+            sHtmlBodyOut = Regex.Replace(sHtmlBodyOut, @"\n +", "\n");
             sHtmlBodyOut = Regex.Replace(sHtmlBodyOut, @"\r+", "\n");
             // Collapses runs of newlines so the output never holds a blank line.
             sHtmlBodyOut = Regex.Replace(sHtmlBodyOut, @"\n+", "\n");

@@ -44,16 +44,22 @@ namespace AllExtractedAgent
         private static string ExtractUsingPDFBox(string input)
         {
             string sTxtContent = "";
+            org.pdfbox.pdmodel.PDDocument doc = null;
             try
             {
-                org.pdfbox.pdmodel.PDDocument doc = org.pdfbox.pdmodel.PDDocument.load(input);
+                doc = org.pdfbox.pdmodel.PDDocument.load(input);
                 org.pdfbox.util.PDFTextStripper stripper = new org.pdfbox.util.PDFTextStripper();
                 sTxtContent = stripper.getText(doc);
-                doc.close();
             }
             catch
             {
                 throw;
+            }
+            finally
+            {
+                // Closed even when getText throws, so the file is not left open.
+                if (doc != null)
+                    doc.close();
             }
             return ComFuns.StrClean(sTxtContent); 
         }

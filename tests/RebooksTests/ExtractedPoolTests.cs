@@ -56,6 +56,17 @@ namespace RebooksTests
         }
 
         [Fact]
+        public void HtmAndChmPagesKeepTheirLineBreaks()
+        {
+            string sPage = Path.Combine(m_sFolder, "page.htm");
+            File.WriteAllText(sPage, "<html><body>\nRoses bloom\n    in June<p>Tulips</p></body></html>");
+
+            Assert.True(Extract(sPage).IsExtractOK);
+            Assert.Contains("Roses bloom\nin June", File.ReadAllText(Destination));
+            Assert.Contains("Roses bloom\nin June", ChmExtracter.ExtractUsingICSharpCode(sPage));
+        }
+
+        [Fact]
         public void UnknownExtensionGivesTheDefaultOutputAndNoLogLine()
         {
             ExtractOut oOutput = Extract(Path.Combine(m_sFolder, "notes.xyz"));

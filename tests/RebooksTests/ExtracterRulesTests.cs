@@ -18,6 +18,16 @@ namespace RebooksTests
             Assert.DoesNotContain("hidden", sText);
             Assert.DoesNotContain("color", sText);
             Assert.DoesNotContain("<", sText);
+            Assert.Equal("Page title", HtmlExtracter.GetTitle("<html><head> <title>Page title</title></head></html>"));
+        }
+
+        [Fact]
+        public void HtmlEntitiesAreDecodedBeforeTheFirstTagInsideTagsAndAfterABareAmpersand()
+        {
+            string sText = HtmlExtracter.GetText(
+                "<html><body>Fish &amp; chips<p>A & B &amp; C</p><a href=\"a?b=1&amp;c=2\">link</a><p>R&D; costs &pound;6</p></body></html>");
+
+            Assert.Equal("Fish & chipsA & B & ClinkR&D; costs £6", sText);
         }
 
         [Theory]
