@@ -16,7 +16,7 @@ namespace System.ServiceProcess
         Running = 4
     }
 
-    public class ServiceController
+    public class ServiceController : IDisposable
     {
         private static readonly string m_sFolder = Path.Combine(Path.GetTempPath(), "ServiceManager");
 
@@ -81,6 +81,13 @@ namespace System.ServiceProcess
         }
 
         public void Refresh()
+        {
+        }
+
+        /// <summary>
+        /// The stand-in keeps no handle between calls, so there is nothing to release.
+        /// </summary>
+        public void Dispose()
         {
         }
 

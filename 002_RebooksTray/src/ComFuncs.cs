@@ -73,19 +73,19 @@ namespace RebooksTray
         public static string GetBackWordsInLimitSize(string sText, int iLimitSize, bool bLessThan, int iZeroPoint, out int iLeak_HL, out int iCount_HL)
         {
             bool bFixedLeng = false;
-            int iPosOf = -1;
+            int iPosOf = iZeroPoint;
             int iCurPos;
             string sCutted = "";
             string sResult = "";
             string sDelta;
-            string sSearching = sText.Trim().Substring(0, iZeroPoint);
+            string sSearching = sText.Substring(0, iZeroPoint);
             iLeak_HL = 0;
             iCount_HL = 0;
             do
             {
-                // iCurPos keeps the space found on the previous pass, which is the last cut that
-                // still fitted. bLessThan uses it to stay within the limit, and otherwise the cut
-                // at iPosOf is taken, which goes just over it.
+                // iCurPos keeps the space found on the previous pass (the zero point itself on the
+                // first), which is the last cut that still fitted. bLessThan uses it to stay within
+                // the limit, and otherwise the cut at iPosOf is taken, which goes just over it.
                 iCurPos = iPosOf;
                 iPosOf = sSearching.LastIndexOf(" ");
                 if (iPosOf >= 0)
@@ -146,7 +146,7 @@ namespace RebooksTray
             string sCutted = "";
             string sResult = "";
             string sDelta;
-            string sSearching = sText.Trim().Substring(iZeroPoint);
+            string sSearching = sText.Substring(iZeroPoint);
             iLeak_HL = 0;
             iCount_HL = 0;
             do
@@ -346,16 +346,18 @@ namespace RebooksTray
         {
             try
             {
-                ServiceController ctl = new ServiceController(ComFuncs.m_EngineService);
-                if (ctl.Status.Equals(ServiceControllerStatus.Stopped) || ctl.Status.Equals(ServiceControllerStatus.StopPending))
+                using (ServiceController ctl = new ServiceController(ComFuncs.m_EngineService))
                 {
-                    ctl.Refresh();
-                    return false;
-                }
-                else
-                {
-                    ctl.Refresh();
-                    return true;
+                    if (ctl.Status.Equals(ServiceControllerStatus.Stopped) || ctl.Status.Equals(ServiceControllerStatus.StopPending))
+                    {
+                        ctl.Refresh();
+                        return false;
+                    }
+                    else
+                    {
+                        ctl.Refresh();
+                        return true;
+                    }
                 }
             }
             catch

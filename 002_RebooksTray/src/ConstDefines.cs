@@ -63,6 +63,7 @@ namespace RebooksTray
         public static int m_ciSuggMid = 3;
         public static int m_iLinkPerPage = 36;
         public static int m_iShowSuggFormInSecond = 5;
+        public static int m_iWaitEngineInSecond = 5;
 
         public static string m_VisitSiteUri = "http://www.product-site.example/";
 

@@ -28,8 +28,9 @@ namespace RebooksTray
             Int32 DestIP = BitConverter.ToInt32(ipAddress.GetAddressBytes(), 0);
             Int32 SrcIP = 0;
 
-            // The following call gets the MAC address.
-            SendARP(DestIP, SrcIP, phyAdd, ref addressLength);
+            // The following call gets the MAC address; on failure there is none to give.
+            if (SendARP(DestIP, SrcIP, phyAdd, ref addressLength) != 0)
+                return PhysicalAddress.None;
 
             // This sets a PhysicalAddress from the retrieved data.
             return new PhysicalAddress(phyAdd);
@@ -37,19 +38,24 @@ namespace RebooksTray
 
         public static string GetMACAddressEx()
         {
-            ManagementClass mc
-                = new ManagementClass("Win32_NetworkAdapterConfiguration");
-            ManagementObjectCollection moc = mc.GetInstances();
-            string MACAddress = "";
-            foreach (ManagementObject mo in moc)
+            using (ManagementClass mc
+                = new ManagementClass("Win32_NetworkAdapterConfiguration"))
+            using (ManagementObjectCollection moc = mc.GetInstances())
             {
-                if (mo["MacAddress"] != null && (bool)mo["IPEnabled"] == true)
+                string MACAddress = "";
+                foreach (ManagementObject mo in moc)
                 {
-                    MACAddress = mo["MacAddress"].ToString();
-                    return MACAddress;
+                    using (mo)
+                    {
+                        if (mo["MacAddress"] != null && (bool)mo["IPEnabled"] == true)
+                        {
+                            MACAddress = mo["MacAddress"].ToString();
+                            return MACAddress;
+                        }
+                    }
                 }
+                return MACAddress;
             }
-            return MACAddress;
         }
 
         public static string GetMacAddress(string sName)
@@ -63,6 +69,9 @@ namespace RebooksTray
 
             foreach (IPAddress ip in aryIp)
             {
+                // SendARP takes IPv4 addresses only, and Address throws for any other.
+                if (ip.AddressFamily != System.Net.Sockets.AddressFamily.InterNetwork)
+                    continue;
                 string[] replyStr = new string[3];
 
                 replyStr[1] = ip.ToString();
@@ -70,7 +79,8 @@ namespace RebooksTray
                 byte[] macAddr = new byte[6];
                 int macAddrLen = macAddr.Length;
 
-                SendARP((int)ip.Address, 0, macAddr, ref macAddrLen);
+                if (SendARP((int)ip.Address, 0, macAddr, ref macAddrLen) != 0)
+                    continue;
 
                 string macStr = BitConverter.ToString(macAddr, 0, 6);
 

@@ -34,10 +34,11 @@ namespace RebooksTray
 
             int iLinestatIndex = sSuggFromEnfinge.IndexOf(ConstDefines.m_sMarkSuggTrailWords);
             m_sOutTrailSuggWords = "";// the suggested words, trimmed; ShowSuggWord takes them back with a space after the last.
-            if (iLinestatIndex > 0)
+            if (iLinestatIndex >= 0)
             {
                 m_sOutTrailSuggWords = sSuggFromEnfinge.Substring(iLinestatIndex + ConstDefines.m_sMarkSuggTrailWords.Length);
-                sSuggFromEnfinge = sSuggFromEnfinge.Substring(0, iLinestatIndex);
+                // The lines are parsed from what stands before the trailing words.
+                sTmpSrc = sSuggFromEnfinge = sSuggFromEnfinge.Substring(0, iLinestatIndex);
                 m_sOutTrailSuggWords = m_sOutTrailSuggWords.Trim();
             }
 

@@ -97,7 +97,7 @@ namespace RebooksTray
 
         public string GetConfigFolder()
         {
-          return ComFuncs.AutoDetectPath();
+          return m_sPath;
         }
 
         private byte EncryptByte(byte oByte)
@@ -186,10 +186,12 @@ namespace RebooksTray
     #region code for add & get key value data
         public void AddKeyValue(string sKey, string sValue)
         {
-            if (m_sDic.Contains(sKey))
+            // The whole entry is looked for, so a key that stands inside another key or a value
+            // is not taken for it.
+            int iStart = m_sDic.IndexOf("#\\{" + sKey + "'='");
+            if (iStart >= 0)
             {
-                int iStart = m_sDic.IndexOf(sKey + "'='");
-                int iValueStart = iStart + sKey.Length + 3;
+                int iValueStart = iStart + 3 + sKey.Length + 3;
                 int iValueEnd = m_sDic.IndexOf("$\\}", iValueStart);
                 string sValueOld = m_sDic.Substring(iValueStart, iValueEnd - iValueStart);
                 string sKeyPair = "#\\{" + sKey + "'='" + sValueOld + "$\\}";
@@ -205,10 +207,10 @@ namespace RebooksTray
     
         public void AddKeyValue(string sKey, int iValue)
         {
-            if (m_sDic.Contains(sKey))
+            int iStart = m_sDic.IndexOf("#\\{" + sKey + "'='");
+            if (iStart >= 0)
             {
-                int iStart = m_sDic.IndexOf(sKey + "'='");
-                int iValueStart = iStart + sKey.Length + 3;
+                int iValueStart = iStart + 3 + sKey.Length + 3;
                 int iValueEnd = m_sDic.IndexOf("$\\}", iValueStart);
                 string sValueOld = m_sDic.Substring(iValueStart, iValueEnd - iValueStart );
                 string sKeyPair = "#\\{" + sKey + "'='" + sValueOld + "$\\}";
@@ -224,10 +226,10 @@ namespace RebooksTray
     
         public string GetStrValue(string sKey)
         {
-            if (m_sDic.Contains(sKey))
+            int iStart = m_sDic.IndexOf("#\\{" + sKey + "'='");
+            if (iStart >= 0)
             {
-                int iStart = m_sDic.IndexOf(sKey + "'='");
-                int iValueStart = iStart + sKey.Length + 3;
+                int iValueStart = iStart + 3 + sKey.Length + 3;
                 int iValueEnd = m_sDic.IndexOf("$\\}", iValueStart);
                 return m_sDic.Substring(iValueStart, iValueEnd - iValueStart);
             }
@@ -245,10 +247,10 @@ namespace RebooksTray
 
         public int GetIntValue(string sKey)
         {
-            if (m_sDic.Contains(sKey))
+            int iStart = m_sDic.IndexOf("#\\{" + sKey + "'='");
+            if (iStart >= 0)
             {
-                int iStart = m_sDic.IndexOf(sKey + "'='");
-                int iValueStart = iStart + sKey.Length + 3;
+                int iValueStart = iStart + 3 + sKey.Length + 3;
                 int iValueEnd = m_sDic.IndexOf("$\\}", iValueStart);
                 return (int.Parse(m_sDic.Substring(iValueStart, iValueEnd - iValueStart)));
             }

@@ -395,7 +395,10 @@ namespace RebooksTray
             {
                 sDocKeyIndex = ConstDefines.m_scPrefixDocKeyID + i.ToString();
                 sDocKeyID = m_pRmdConfig.GetStrValue(sDocKeyIndex); 
-                if (sDocKeyID != "")
+                // Removed documents are skipped, as in the list, since a later one may reuse the
+                // name.
+                if (sDocKeyID != "" &&
+                    m_pRmdConfig.GetIntValue(sDocKeyID + ConstDefines.m_sDocRemoveFlagValue) != 1)
                 {
                     string sDocName;
                     sDocName = m_pRmdConfig.GetStrValue(sDocKeyID + ConstDefines.m_scDocNameField);
@@ -411,8 +414,8 @@ namespace RebooksTray
         }
 
         /// <summary>
-        /// Finds the key ID whose stored name equals the selected text and shows its details. With
-        /// no matching name, an empty key ID is passed.
+        /// Finds the key ID of the document, not removed, whose stored name equals the selected text
+        /// and shows its details. With no matching name, an empty key ID is passed.
         /// </summary>
         private void Chklstb_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -423,7 +426,8 @@ namespace RebooksTray
             {
                 sDocKeyIndex = ConstDefines.m_scPrefixDocKeyID + i.ToString();
                 sDocKeyID = m_pRmdConfig.GetStrValue(sDocKeyIndex); 
-                if (sDocKeyID != "")
+                if (sDocKeyID != "" &&
+                    m_pRmdConfig.GetIntValue(sDocKeyID + ConstDefines.m_sDocRemoveFlagValue) != 1)
                 {
                     string sDocName;
                     sDocName = m_pRmdConfig.GetStrValue(sDocKeyID + ConstDefines.m_scDocNameField);

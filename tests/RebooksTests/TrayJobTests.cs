@@ -1,9 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using RebooksTray;
 using RebooksTray.Fomrs;
+using SHAREMEMUTILSLib;
 using Xunit;
 
 namespace RebooksTests
@@ -94,7 +96,8 @@ namespace RebooksTests
                 "/out/1-bad.doc.txt'''Value_iSrcValue_i'''/books/bad.doc",
                 ConstDefines.m_scPrefixUseToMarkAsItemID + "'''Value_iSttValue_i'''1'''Value_iKeyValue_i'''/out/1-bad.doc.txt",
                 "/out/2-read.htm.txt'''Value_iSrcValue_i'''/books/read.htm",
-                ConstDefines.m_scPrefixUseToMarkAsItemID + "'''Value_iSttValue_i'''4'''Value_iKeyValue_i'''/out/2-read.htm.txt" });
+                ConstDefines.m_scPrefixUseToMarkAsItemID + "'''Value_iSttValue_i'''4'''Value_iKeyValue_i'''/out/2-read.htm.txt",
+                ConstDefines.m_scPrefixUseToMarkAsItemID + "'''Value_iSttValue_i'''2" });
             try
             {
                 using (Rebooks oWindow = new Rebooks())
@@ -130,6 +133,71 @@ namespace RebooksTests
 
                 Assert.Equal("orchard-key", oSetup.m_sFirstCheckedDocKeyID);
                 Assert.Equal("Orchard", oSetup.m_sFirstCheckedDocName);
+            }
+        }
+
+        [Fact]
+        public void SetupRemovesAndShowsTheLiveDocumentOfANameUsedBefore()
+        {
+            RmdConfig oConfig = new RmdConfig();
+            oConfig.AddKeyValue(ConstDefines.m_scPrefixDocKeyID + "1", "old-orchard");
+            oConfig.AddKeyValue(ConstDefines.m_scPrefixDocKeyID + "2", "new-orchard");
+            oConfig.AddKeyValue(ConstDefines.m_scTotalDocKey, 3);
+            oConfig.AddKeyValue("old-orchard" + ConstDefines.m_scDocNameField, "Orchard");
+            oConfig.AddKeyValue("old-orchard" + ConstDefines.m_sDocRemoveFlagValue, 1);
+            oConfig.AddKeyValue("new-orchard" + ConstDefines.m_scDocNameField, "Orchard");
+            oConfig.AddKeyValue("new-orchard" + ConstDefines.m_sDocPortField, "1983");
+            oConfig.SaveConfig();
+
+            using (Rmdtrayform oSetup = new Rmdtrayform())
+            {
+                Private.Field<CheckedListBox>(oSetup, "Chklstb").SelectedIndex = 1;
+                Assert.Equal("1983", oSetup.txtPortOfIP.Text);
+
+                Private.Call(oSetup, "btnDocumentRemove_Click", oSetup, EventArgs.Empty);
+                Private.Call(oSetup, "btnSetupDocClose_Click", oSetup, EventArgs.Empty);
+            }
+            Assert.Equal(1, new RmdConfig().GetIntValue("new-orchard" + ConstDefines.m_sDocRemoveFlagValue));
+        }
+
+        [Fact]
+        public void EnterInSharedMemoryModeGivesUpWhenTheEngineDoesNotAnswer()
+        {
+            ShareMemObjClass oShareMem = new ShareMemObjClass();
+            oShareMem.OpenShareMem();
+            int iSaved = oShareMem.SuggestStt;
+            oShareMem.SuggestStt = 0;
+            ConstDefines.m_bUsingSocket = false;
+            ConstDefines.m_iWaitEngineInSecond = 1;
+            Thread oQuery = new Thread(() =>
+            {
+                using (Rebooks oWindow = new Rebooks())
+                {
+                    Private.Field<TextBox>(oWindow, "txtQuery").Text = "beech";
+                    Private.Call(oWindow, "txtbQuery_KeyPress", oWindow, new KeyPressEventArgs('\r'));
+                }
+            });
+            oQuery.IsBackground = true;
+            try
+            {
+                oQuery.Start();
+                Form oMessage = null;
+                for (int i = 0; i < 200 && oMessage == null; i++)
+                {
+                    Thread.Sleep(50);
+                    oMessage = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                }
+
+                Assert.NotNull(oMessage);
+                Assert.Equal(0, oShareMem.SuggestStt);
+                oMessage.Invoke(new Action(oMessage.Close));
+                Assert.True(oQuery.Join(10000));
+            }
+            finally
+            {
+                ConstDefines.m_bUsingSocket = true;
+                ConstDefines.m_iWaitEngineInSecond = 5;
+                oShareMem.SuggestStt = iSaved;
             }
         }
 

@@ -82,6 +82,8 @@ namespace RebooksTests
             Assert.Equal(1, iCount);
             Assert.Equal("one two <b>three", ComFuncs.GetBackWordsInLimitSize(sText, 50, true, 16, out iLeak, out iCount));
             Assert.Equal(1, iCount);
+            Assert.Equal("", ComFuncs.GetBackWordsInLimitSize(sText, 3, true, 26, out iLeak, out iCount));
+            Assert.Equal(1, iLeak);
 
             Assert.Equal("<b>three four ", ComFuncs.GetNextWordsInLimitSize(sText, 11, true, 8, out iLeak, out iCount));
             Assert.Equal(0, iLeak);

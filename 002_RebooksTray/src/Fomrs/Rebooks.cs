@@ -97,7 +97,7 @@ namespace RebooksTray.Fomrs
                     m_MySocketClient = new MySocketClient();
                 }
             }
-            else
+            else if (m_oShareMem == null)
             {
                 m_oShareMem = new ShareMemObjClass();
                 m_oShareMem.OpenShareMem();
@@ -416,7 +416,8 @@ namespace RebooksTray.Fomrs
                         }
 
                         // With zero results the previous results stay on screen, and
-                        // m_oOutputInfors still matches their rows.
+                        // m_oOutputInfors still matches their rows: its arrays are the parser's
+                        // own, which a reply without rows leaves as they were.
                         if (m_oOutputInfors.iCount > 0)
                         {
                             lstbSearchout.Items.Clear();
@@ -438,13 +439,21 @@ namespace RebooksTray.Fomrs
                     {                    
                         // Shared memory handshake: a query is written only when SuggestStt is 0.
                         // The flag is set to 1 and the text handed over, then the UI thread spins
-                        // in 1 ms sleeps until the other side moves the flag off 1.
+                        // in 1 ms sleeps until the other side moves the flag off 1, for
+                        // m_iWaitEngineInSecond at most; then the query is taken back and the
+                        // failure shown.
                         if (m_oShareMem.SuggestStt == 0)
                         {
                             m_oShareMem.SuggestStt = 1;
                             m_oShareMem.TakeSuggest = txtQuery.Text;
+                            DateTime dtWait = DateTime.Now;
                             while (m_oShareMem.SuggestStt == 1)
                             {
+                                if ((DateTime.Now - dtWait).TotalSeconds > ConstDefines.m_iWaitEngineInSecond)
+                                {
+                                    m_oShareMem.SuggestStt = 0;
+                                    throw new TimeoutException("The search engine did not answer.");
+                                }
                                 System.Threading.Thread.Sleep(1);
                             }
                         }
@@ -603,7 +612,8 @@ namespace RebooksTray.Fomrs
 				    stxFile = skey.Substring(iend + m_markValueKeyClose.Length);
 				    sStats = skey.Substring(ifirst + m_markValueKeyClose.Length);
 				    ifirst = sStats.IndexOf(m_markValueKeyOpen);
-				    sStats = sStats.Substring(0, ifirst);
+				    // A line still being written may end before the next open mark.
+				    sStats = ifirst >= 0 ? sStats.Substring(0, ifirst) : "";
 				    if(stxFile != "" && sStats != "")
 				    {
 					    return true;
