@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.ServiceProcess;
 using System.Threading;
 using System.Drawing;
-using RebooksTray.Fomrs;
+using RebooksTray.Forms;
 using RebooksTray;
 
 
@@ -181,13 +181,13 @@ namespace RebooksTray
         }
 
         static SHAREMEMUTILSLib.IShareMemObj m_oShareMem = null;
-        static RebooksTray.Fomrs.Rebooks m_oMySearchForm = null;
+        static RebooksTray.Forms.Rebooks m_oMySearchForm = null;
 
         static void m_mnItemSearch_Click(Object Sender, EventArgs e)
         {
           if (m_oMySearchForm == null)
           {
-            m_oMySearchForm = new RebooksTray.Fomrs.Rebooks();
+            m_oMySearchForm = new RebooksTray.Forms.Rebooks();
           }
           try
           {
@@ -196,7 +196,7 @@ namespace RebooksTray
           }
           catch
           {
-            m_oMySearchForm = new RebooksTray.Fomrs.Rebooks();
+            m_oMySearchForm = new RebooksTray.Forms.Rebooks();
             m_oMySearchForm.ShowWithMenus(ref m_mnItemStart, ref m_mnItemRebooks, ref m_mnItemStop, ref m_mnItemSetup,
                                   ref m_mnItemLicense, ref m_mnItemSearch, ref m_mnItemSuggest);
           }
@@ -266,7 +266,7 @@ namespace RebooksTray
         {
             if (ComFuncs.IsConfigDocument())
             {
-                RebooksTray.Fomrs.Rebooks frm_rebooks = new RebooksTray.Fomrs.Rebooks();
+                RebooksTray.Forms.Rebooks frm_rebooks = new RebooksTray.Forms.Rebooks();
                 frm_rebooks.ShowWithMenus(ref m_mnItemStart, ref m_mnItemRebooks, ref m_mnItemStop, ref m_mnItemSetup,
                                   ref m_mnItemLicense, ref m_mnItemSearch, ref m_mnItemSuggest);
             }else

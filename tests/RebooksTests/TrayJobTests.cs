@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using RebooksTray;
-using RebooksTray.Fomrs;
+using RebooksTray.Forms;
 using SHAREMEMUTILSLib;
 using Xunit;
 

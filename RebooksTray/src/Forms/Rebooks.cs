@@ -9,7 +9,7 @@ using System.Diagnostics;
 using SHAREMEMUTILSLib;
 using ATLSOCKETUTILSLib;
 
-namespace RebooksTray.Fomrs
+namespace RebooksTray.Forms
 {
     /// <summary>
     /// Description of Rebooks. 2009.05.10

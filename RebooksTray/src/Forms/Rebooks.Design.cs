@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace RebooksTray.Fomrs
+namespace RebooksTray.Forms
 {
     partial class Rebooks
     {
