@@ -23,7 +23,7 @@ namespace AllExtractedAgent
                     // The temp folder sits beside the output, e.g. "C:\out\a.txt" gives
                     // "C:\out\ChmExtractFldTmp\"; the trailing separator lets entry names be
                     // appended.
-                    m_sOutFolderTmp = GetOflderOf(oExtractInp.sDesFullPathFile) + "\\ChmExtractFldTmp\\";
+                    m_sOutFolderTmp = GetFolderOf(oExtractInp.sDesFullPathFile) + "\\ChmExtractFldTmp\\";
                     using (System.IO.StreamWriter pOutFile = new System.IO.StreamWriter(oExtractInp.sDesFullPathFile))
                     {
                         oExtractOut.iSizeOutput = ExtractEachPageFromChm(oExtractInp.sSrcFullPathFile,pOutFile);
@@ -43,7 +43,7 @@ namespace AllExtractedAgent
         /// Returns the text before the last backslash, or before the last slash if there is none:
         /// "C:\out\a.txt" gives "C:\out". With neither, Substring(0, -1) throws.
         /// </summary>
-        public static string GetOflderOf(string sOutFile)
+        public static string GetFolderOf(string sOutFile)
         {
             int iPos = sOutFile.LastIndexOf("\\");
             if (iPos < 0)
@@ -54,25 +54,25 @@ namespace AllExtractedAgent
         public static int ExtractEachPageFromChm(string sSourceFileName, StreamWriter pOutFile)
         {
             int iSizeOutput = 0;
-            string sBodyHtml, sUnzipUincodeHtmlFile;
+            string sBodyHtml, sUnzipUnicodeHtmlFile;
             using (SevenZip.SevenZipExtractor oExtractor = new SevenZip.SevenZipExtractor(sSourceFileName))
             {
                 for (int i = 0; i < oExtractor.ArchiveFileData.Count; i++)
                 {
                     // Lowercased so the extension test ignores case.
-                    sUnzipUincodeHtmlFile = m_sOutFolderTmp + oExtractor.ArchiveFileData[i].FileName.ToLower();
+                    sUnzipUnicodeHtmlFile = m_sOutFolderTmp + oExtractor.ArchiveFileData[i].FileName.ToLower();
                     // Entries whose names resolve outside the temp folder, e.g. via "..", are
                     // never extracted or deleted.
-                    if ((sUnzipUincodeHtmlFile.EndsWith(".htm") || sUnzipUincodeHtmlFile.EndsWith(".html"))
-                        && IsInsideFolder(m_sOutFolderTmp, sUnzipUincodeHtmlFile))
+                    if ((sUnzipUnicodeHtmlFile.EndsWith(".htm") || sUnzipUnicodeHtmlFile.EndsWith(".html"))
+                        && IsInsideFolder(m_sOutFolderTmp, sUnzipUnicodeHtmlFile))
                     {
                         oExtractor.ExtractFiles(m_sOutFolderTmp, oExtractor.ArchiveFileData[i].Index);
-                        sBodyHtml = ExtractUsingICSharpCode(sUnzipUincodeHtmlFile);
+                        sBodyHtml = ExtractTextFromHtmlFile(sUnzipUnicodeHtmlFile);
                         iSizeOutput += sBodyHtml.Length;
 
                         // Each page is deleted once read, so only one sits on disk at a time; the
                         // temp folder itself stays.
-                        File.Delete(sUnzipUincodeHtmlFile);
+                        File.Delete(sUnzipUnicodeHtmlFile);
                         pOutFile.WriteLine(sBodyHtml);
                         // Flushed per page so text already written survives a later failure.
                         pOutFile.Flush();
@@ -94,7 +94,7 @@ namespace AllExtractedAgent
             return Path.GetFullPath(sPath).StartsWith(sBase, StringComparison.OrdinalIgnoreCase);
         }
 
-        public static string ExtractUsingICSharpCode(string sSourceFileName)
+        public static string ExtractTextFromHtmlFile(string sSourceFileName)
         {
             string sBodyTxtFromHTML = "";
             try

@@ -16,7 +16,7 @@ namespace AllExtractedAgent
             oExtractOut.IsExtractOK = false;
             using (System.IO.StreamWriter sw = new System.IO.StreamWriter(oExtractInp.sLogFullPathFile, true))
             {
-                DateTime begimTime = DateTime.Now;
+                DateTime beginTime = DateTime.Now;
                 try
                 {
                     using (System.IO.StreamWriter pOutFile = new System.IO.StreamWriter(oExtractInp.sDesFullPathFile))
@@ -43,12 +43,12 @@ namespace AllExtractedAgent
                         oExtractOut.iSizeOutput += sAllOutput.Length;
                         pOutFile.WriteLine(sAllOutput);
                     }
-                    sw.WriteLine("'Extract SUCCESS'(" + DateTime.Now + ", " + (DateTime.Now - begimTime) + "): " + oExtractInp.sSrcFullPathFile);
+                    sw.WriteLine("'Extract SUCCESS'(" + DateTime.Now + ", " + (DateTime.Now - beginTime) + "): " + oExtractInp.sSrcFullPathFile);
                     oExtractOut.IsExtractOK = true;
                 }
                 catch (System.Exception ex)
                 {
-                    sw.WriteLine("#'Extract ERROR'(" + DateTime.Now + ", " + (DateTime.Now - begimTime) + "): " + oExtractInp.sSrcFullPathFile + ", 'ERROR:' " + ex.Message + "\n");
+                    sw.WriteLine("#'Extract ERROR'(" + DateTime.Now + ", " + (DateTime.Now - beginTime) + "): " + oExtractInp.sSrcFullPathFile + ", 'ERROR:' " + ex.Message + "\n");
                 }
             }
             return oExtractOut;

@@ -430,12 +430,12 @@ namespace AllExtractedAgent
         /// </summary>
         public static string GetTitle(string Source)
         {
-            int Field = Source.Length;
+            int SourceLength = Source.Length;
             // Starting the window with seven spaces means "<title" at the very start of the source
             // still matches with its leading space.
             string SubString = "       ";//标题起始标志
             char newChar;
-            for (int i = 0; i < Field; i++)
+            for (int i = 0; i < SourceLength; i++)
             {
                 newChar = Convert.ToChar(Source.Substring(i, 1));
                 SubString = SubString.Remove(0, 1);
@@ -471,27 +471,27 @@ namespace AllExtractedAgent
         /// </summary>
         public static string GetText(string Source)
         {
-            int Field = Source.Length;
+            int SourceLength = Source.Length;
             int i;
-            bool PF = false;
+            bool WriteToText = false;
             string Text = "";			//保存过滤后的文本
             string TextBuffer = "";		//文本缓冲区
             string ScriptFilter = "      ";		//脚本过滤器
             string StyleFilter = "     ";		//样式过滤器
             string AsciiFilter = "          ";		//ascii码过滤器
-            string AsciiChange = "    ";		//ascii码转换器
-            string TF = "       ";  //标题提取过滤器
+            string BodyFilter = "    ";		//"<body" filter
+            string TitleFilter = "       ";  //标题提取过滤器
             char newChar;	//源文件字符提取器
             // If the source has no "<body", this loop reaches the end and the second loop does
             // nothing, so only the title text is returned.
-            for (i = 0; i < Field; i++)
+            for (i = 0; i < SourceLength; i++)
             {
                 newChar = Convert.ToChar(Source.Substring(i, 1));
-                TF += newChar;	//从源文件逐字符添加到标题过滤器
-                // TF only grows by one character in this branch and is not trimmed afterwards, so
-                // it grows to nine characters and cannot match again; only the first " <title>"
-                // is read.
-                if (TF.ToLower() == " <title>")	//如果过滤器到达标题需要的位置
+                TitleFilter += newChar;	//从源文件逐字符添加到标题过滤器
+                // TitleFilter only grows by one character in this branch and is not trimmed
+                // afterwards, so it grows to nine characters and cannot match again; only the first
+                // " <title>" is read.
+                if (TitleFilter.ToLower() == " <title>")	//如果过滤器到达标题需要的位置
                 {
                     i++;
                     newChar = Convert.ToChar(Source.Substring(i, 1));
@@ -510,11 +510,11 @@ namespace AllExtractedAgent
                 }
                 else	//如果标题过滤器未收到过滤标题
                 {
-                    TF = TF.Remove(0, 1);	//工作数组溢出处理
+                    TitleFilter = TitleFilter.Remove(0, 1);	//工作数组溢出处理
                 }
-                AsciiChange += newChar;//将源文件逐字符添加至ascii码转换器
-                if (AsciiChange.ToLower() == "<body")
-                {	//如果ascii码检测器到达此位置
+                BodyFilter += newChar;//read each source character into the body filter
+                if (BodyFilter.ToLower() == "<body")
+                {	//the body filter has reached "<body"
                     // Increments after reading, so i ends one past the '>' and the second loop
                     // starts on the first character after the body tag.
                     while (newChar != '>')	//跳过主体内不需要的部分
@@ -526,12 +526,12 @@ namespace AllExtractedAgent
                 }
                 else	//如果未到达主体起始位置
                 {	//防止工作数组溢出
-                    AsciiChange = AsciiChange.Remove(0, 1);
+                    BodyFilter = BodyFilter.Remove(0, 1);
                 }
             }
             // ScriptFilter, StyleFilter and AsciiFilter are fixed-width sliding windows: append
             // one character, compare, then drop the oldest, keeping lengths 6, 5 and 10.
-            for (; i < Field; i++)
+            for (; i < SourceLength; i++)
             {
                 newChar = Convert.ToChar(Source.Substring(i, 1));
                 ScriptFilter += newChar;//读入脚本过滤器
@@ -574,9 +574,9 @@ namespace AllExtractedAgent
                         }
                         TextBuffer = "";	//清空文本缓冲区
                         StyleFilter = "     ";//清空样式检测器
-                        // Setting PF here lets text after the style block go straight to Text
-                        // instead of being buffered.
-                        PF = true;		//文本缓冲区不保存到提取文本中
+                        // Setting WriteToText here lets text after the style block go straight to
+                        // Text instead of being buffered.
+                        WriteToText = true;		//文本缓冲区不保存到提取文本中
                     }
                     else
                     {
@@ -601,9 +601,9 @@ namespace AllExtractedAgent
                                     p = AsciiFilter.Length - p - 1;
                                     newChar = Convert.ToChar(AsciiMatch.Substring(AsciiMatch.Length - 1, 1));//读入匹配的ascii码字符
                                     // The earlier entity characters went into Text as they went
-                                    // by, or into TextBuffer while PF is false (inside a tag or
-                                    // before the first one); they are replaced where they are.
-                                    if (PF)
+                                    // by, or into TextBuffer while WriteToText is false (inside a
+                                    // tag or before the first one); they are replaced where they are.
+                                    if (WriteToText)
                                     {
                                         Text = Text.Remove(Text.Length - p, p);//清除原字符实体类型
                                         Text += newChar;//输出匹配的ascii码字符到文本中
@@ -623,15 +623,15 @@ namespace AllExtractedAgent
 
                         // Newlines outside tags turn into CRLF, but only after some non-blank text
                         // exists, so leading blank lines are dropped.
-                        if (newChar == '\n' && PF&&Text.Trim()!="")		//如果样式不保存
+                        if (newChar == '\n' && WriteToText&&Text.Trim()!="")		//如果样式不保存
                         {
                             Text += "\r\n";//每碰到一个换行符添加一个换行符
                             continue;
                         }
-                        // While PF is false, or on a '<', characters collect in TextBuffer.
-                        // Buffered text is moved into Text only when a new '<' arrives, and the
-                        // '>' that ends a tag clears the buffer.
-                        if (newChar == '<' || (!PF))
+                        // While WriteToText is false, or on a '<', characters collect in
+                        // TextBuffer. Buffered text is moved into Text only when a new '<' arrives,
+                        // and the '>' that ends a tag clears the buffer.
+                        if (newChar == '<' || (!WriteToText))
                         {//到达样式集合的起始位置,或文本缓冲区没有被回溯
                             if (newChar != '>')//不到达样式集合结束位置,缓冲文本
                             {
@@ -640,20 +640,20 @@ namespace AllExtractedAgent
                                     Text += TextBuffer;
                                 }
                                 TextBuffer += Source.Substring(i, 1);
-                                PF = false;
+                                WriteToText = false;
                                 continue;
                             }
                         }
-                        // At a '>' the tag is over: PF goes back to true and the windows and
-                        // buffer are reset.
+                        // At a '>' the tag is over: WriteToText goes back to true and the windows
+                        // and buffer are reset.
                         if (newChar == '>')
                         {//到达样式结束位置
                             ScriptFilter = "      ";	//清空脚本检测器
                             StyleFilter = "     ";		//清空样式检测器
-                            PF = true;		    	//样式保存
+                            WriteToText = true;		    	//样式保存
                             TextBuffer = "";//清空文本缓冲区
                         }
-                        else if (PF)
+                        else if (WriteToText)
                         {
                             Text += Source.Substring(i, 1);//输出非样式集合中的文本到文本区中
                         }
@@ -715,7 +715,7 @@ namespace AllExtractedAgent
         /// 读取网页文件并提取文本
         /// </summary>
         /// <param name="sSourceFileName"></param>
-        private static string ExtractUsingICSharpCode(string sSourceFileName)
+        private static string ExtractTextFromHtmlFile(string sSourceFileName)
         {
             string sText = "";
             try
@@ -781,7 +781,7 @@ namespace AllExtractedAgent
                     // extraction can leave an empty or partial file.
                     using (StreamWriter sw = new StreamWriter(oExtractInp.sDesFullPathFile))
                     {
-                        sTextTmp = ExtractUsingICSharpCode(oExtractInp.sSrcFullPathFile);
+                        sTextTmp = ExtractTextFromHtmlFile(oExtractInp.sSrcFullPathFile);
                         // iSizeOutput counts UTF-16 characters, not bytes written; WriteLine adds
                         // a newline that is not counted.
                         oExtractOut.iSizeOutput = oExtractOut.iSizeOutput + sTextTmp.Length;

@@ -15,7 +15,7 @@ namespace AllExtractedAgent
             // caller instead of being logged.
             using (System.IO.StreamWriter sw = new System.IO.StreamWriter(oExtractInp.sLogFullPathFile, true))
             {
-                DateTime begimTime = DateTime.Now;
+                DateTime beginTime = DateTime.Now;
                 try
                 {
                     // Overwrites the destination; if extraction throws, an empty destination file
@@ -30,12 +30,12 @@ namespace AllExtractedAgent
                     }
                     // Logged only after the output file is closed, so write failures land on the
                     // error line.
-                    sw.WriteLine("'Extract SUCCESS'(" + DateTime.Now + ", " + (DateTime.Now - begimTime) + "): " + oExtractInp.sSrcFullPathFile);
+                    sw.WriteLine("'Extract SUCCESS'(" + DateTime.Now + ", " + (DateTime.Now - beginTime) + "): " + oExtractInp.sSrcFullPathFile);
                     oExtractOut.IsExtractOK = true;
                 }
                 catch (System.Exception ex)
                 {
-                    sw.WriteLine("#'Extract ERROR'(" + DateTime.Now + ", " + (DateTime.Now - begimTime) + "): " + oExtractInp.sSrcFullPathFile + ", 'ERROR:' " + ex.Message + "\n");
+                    sw.WriteLine("#'Extract ERROR'(" + DateTime.Now + ", " + (DateTime.Now - beginTime) + "): " + oExtractInp.sSrcFullPathFile + ", 'ERROR:' " + ex.Message + "\n");
                 }
             }
             return oExtractOut;

@@ -63,7 +63,7 @@ namespace RebooksTests
 
             Assert.True(Extract(sPage).IsExtractOK);
             Assert.Contains("Roses bloom\nin June", File.ReadAllText(Destination));
-            Assert.Contains("Roses bloom\nin June", ChmExtracter.ExtractUsingICSharpCode(sPage));
+            Assert.Contains("Roses bloom\nin June", ChmExtracter.ExtractTextFromHtmlFile(sPage));
         }
 
         [Fact]

@@ -33,9 +33,9 @@ namespace RebooksTests
         [Theory]
         [InlineData(@"C:\out\a.txt", @"C:\out")]
         [InlineData("/tmp/out/a.txt", "/tmp/out")]
-        public void ChmGetOflderOfCutsAtTheLastSeparator(string sFile, string sFolder)
+        public void ChmGetFolderOfCutsAtTheLastSeparator(string sFile, string sFolder)
         {
-            Assert.Equal(sFolder, ChmExtracter.GetOflderOf(sFile));
+            Assert.Equal(sFolder, ChmExtracter.GetFolderOf(sFile));
         }
 
         [Fact]
