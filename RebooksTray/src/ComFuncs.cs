@@ -28,17 +28,17 @@ namespace RebooksTray
         /// Counts non-overlapping occurrences of the highlight marker. Example: with the marker
         /// "##", "a##b##c" gives 2. Text without the marker gives 0.
         /// </summary>
-        public static int CountHightlight(string sText) 
+        public static int CountHighlight(string sText) 
         {
             int i; 
             int iTotalCount = 0;
             do
             {
-                i = sText.IndexOf(ConstDefines.m_Hightlinght);
+                i = sText.IndexOf(ConstDefines.m_Highlight);
                 if (i >= 0)
                 {
                     ++iTotalCount;
-                    sText = sText.Substring(i + ConstDefines.m_Hightlinght.Length);
+                    sText = sText.Substring(i + ConstDefines.m_Highlight.Length);
                 }
             }
             while (i >=0); 
@@ -49,17 +49,17 @@ namespace RebooksTray
         /// Example: 4 markers give the 2nd one. A count of 1 gives 0 after the division, so the
         /// loop is skipped and the first marker is returned.
         /// </summary>
-        public static int GetMidleOfHightlight(string sText)
+        public static int GetMiddleOfHighlight(string sText)
         {
             int j = -1;
-            int iMaxHL = CountHightlight(sText);
+            int iMaxHL = CountHighlight(sText);
             if (iMaxHL > 0)
             {
                 iMaxHL /= 2;
-                j = sText.IndexOf(ConstDefines.m_Hightlinght);
+                j = sText.IndexOf(ConstDefines.m_Highlight);
                 for (int i = 1; i < iMaxHL; ++i)
                 {
-                    j = sText.IndexOf(ConstDefines.m_Hightlinght, j + ConstDefines.m_Hightlinght.Length);
+                    j = sText.IndexOf(ConstDefines.m_Highlight, j + ConstDefines.m_Highlight.Length);
                 }
             }
             return j;
@@ -96,7 +96,7 @@ namespace RebooksTray
                     sResult += sDelta;
                     // Markers take no screen space, so the limit is checked against the visible
                     // length only.
-                    sCutted = sResult.Replace(ConstDefines.m_Hightlinght, ""); //remove all hightlight
+                    sCutted = sResult.Replace(ConstDefines.m_Highlight, ""); //remove all highlight
                     if (iLimitSize < sCutted.Length)
                     {
                         bFixedLeng = true;
@@ -120,15 +120,15 @@ namespace RebooksTray
                     sCutted = sText.Substring(iPosOf);
                     sResult = sText.Substring(0, iPosOf);
                 }
-                iLeak_HL = CountHightlight(sResult);
-                iCount_HL = CountHightlight(sCutted);
+                iLeak_HL = CountHighlight(sResult);
+                iCount_HL = CountHighlight(sCutted);
             }
             else
             {
                 // No cut was needed: the whole prefix up to iZeroPoint is kept and every marker in
                 // it is counted.
                 iLeak_HL = 0;
-                iCount_HL = CountHightlight(sText);
+                iCount_HL = CountHighlight(sText);
                 sCutted = sText;
             }
             return sCutted;
@@ -163,7 +163,7 @@ namespace RebooksTray
                     // Each word is stored with its trailing space, so the length checked here
                     // matches the characters iSize later cuts from sText.
                     sResult = sResult + sDelta + " ";
-                    sCutted = sResult.Replace(ConstDefines.m_Hightlinght, "");
+                    sCutted = sResult.Replace(ConstDefines.m_Highlight, "");
                     if (iLimitSize < sCutted.Length)
                     {
                         bFixedLeng = true;
@@ -191,13 +191,13 @@ namespace RebooksTray
                         sResult = sResult.Substring(iPosOf);
                     }
                 }
-                iLeak_HL = CountHightlight(sResult);
-                iCount_HL = CountHightlight(sCutted);
+                iLeak_HL = CountHighlight(sResult);
+                iCount_HL = CountHighlight(sCutted);
             }
             else
             {
                 iLeak_HL = 0;
-                iCount_HL = CountHightlight(sText);
+                iCount_HL = CountHighlight(sText);
                 sCutted = sText;
             }
 
@@ -262,7 +262,7 @@ namespace RebooksTray
         /// It then starts the service when it is stopped or stopping, and stops it in every other
         /// state, so each call toggles it. Any exception returns false.
         /// </summary>
-        public static bool StartSertvice(string sServiceName, string sPathExecutivePathService)
+        public static bool StartService(string sServiceName, string sPathExecutivePathService)
         {
             try
             {
@@ -627,17 +627,17 @@ namespace RebooksTray
             string csPortExtract = (iPort + 1).ToString();
             sIP = "localhost".ToString();
 
-            if (!configer.CheckDeaultDocumentNameExisting())
+            if (!configer.CheckDefaultDocumentNameExisting())
             {
                 configer.AddKeyValue(ConstDefines.m_scLastPortOfIP, iPort + 2);
 
                 // The current total is used as the new slot index before it is incremented. Slots
                 // therefore run from 0 to total - 1, which is the range GetPortOfDocument walks.
-                int iTotalDocAdadded = configer.GetIntValue(ConstDefines.m_scTotalDocKey);
+                int iTotalDocAdded = configer.GetIntValue(ConstDefines.m_scTotalDocKey);
                 string sNewDoc = System.Guid.NewGuid().ToString();
-                configer.AddKeyValue(ConstDefines.m_scPrefixDocKeyID + iTotalDocAdadded.ToString(), sNewDoc);
-                iTotalDocAdadded++;
-                configer.AddKeyValue(ConstDefines.m_scTotalDocKey, iTotalDocAdadded);
+                configer.AddKeyValue(ConstDefines.m_scPrefixDocKeyID + iTotalDocAdded.ToString(), sNewDoc);
+                iTotalDocAdded++;
+                configer.AddKeyValue(ConstDefines.m_scTotalDocKey, iTotalDocAdded);
 
                 string sName = ConstDefines.m_DefaultDocName;
                 configer.AddKeyValue(sNewDoc + ConstDefines.m_scDocNameField, sName);
@@ -690,13 +690,13 @@ namespace RebooksTray
                     if (csMatchedFileTypes.Contains("*.doc"))
                     {
                         iCountFileTypeChecked += 1;
-                        configer.AddKeyValue(sNewDoc + ConstDefines.m_sPrefixFileTypes_ocx, 1);
+                        configer.AddKeyValue(sNewDoc + ConstDefines.m_sPrefixFileTypes_docx, 1);
                     }
                     else
                     {
-                        configer.AddKeyValue(sNewDoc + ConstDefines.m_sPrefixFileTypes_ocx, 0);
+                        configer.AddKeyValue(sNewDoc + ConstDefines.m_sPrefixFileTypes_docx, 0);
                     }
-                    configer.AddKeyValue(sNewDoc + ConstDefines.m_ciCountOfCheckFiltTyped, iCountFileTypeChecked);
+                    configer.AddKeyValue(sNewDoc + ConstDefines.m_ciCountOfCheckedFileTypes, iCountFileTypeChecked);
                 }
                 //flag of resource size configurated
                 string csResourceSize = "Default";

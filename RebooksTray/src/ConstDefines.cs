@@ -18,12 +18,12 @@ namespace RebooksTray
         public static string m_sUserLogonPass = "-sUserLogonPass";
         public static string m_scDocCheckedField = "-Checked";
         public static string m_sDocStoragedFolder = "-sDocStoragedFolder";
-        public static string m_ciCountOfCheckFiltTyped = "-iCountOfCheckFiltTyped";
+        public static string m_ciCountOfCheckedFileTypes = "-iCountOfCheckFiltTyped";
         public static string m_sPrefixFileTypes_txt = "-sPrefixFileTypes_txt";
         public static string m_sPrefixFileTypes_html = "-sPrefixFileTypes_html";
         public static string m_sPrefixFileTypes_chm = "-sPrefixFileTypes_chm";
         public static string m_sPrefixFileTypes_pdf = "-sPrefixFileTypes_pdf";
-        public static string m_sPrefixFileTypes_ocx = "-sPrefixFileTypes_ocx";
+        public static string m_sPrefixFileTypes_docx = "-sPrefixFileTypes_ocx";
         public static string m_sPrefixResourceSizeSelected = "-sPrefixResourceSizeSelected";
         public static string m_sIndexFolderOfDocCount = "-sIndexFolderOfDocCount";
         public static string m_sPrefixIndexFolderOfDoc = "-sPrefixIndexFolderOfDoc-";
@@ -39,7 +39,7 @@ namespace RebooksTray
         public static string m_sDocCrrStatus = "-sDocCrrStatus";
         public static string m_sIndexOptionPlan = "-sIndexOptionPlan";
 
-        public static string m_Hightlinght = "<b>";
+        public static string m_Highlight = "<b>";
         public static string m_BreakLineForSugg = "<br><br>";
         public static string m_UriLinkStart = "'<a href=\"";
         public static string m_UriLinkEnd = "\"><a>'";
@@ -91,7 +91,7 @@ namespace RebooksTray
             string sName;
             string sFileStoragedFolder;
             bool bChecked;
-            int iCountDocumentsHasBenAdded = 0;
+            int iCountDocumentsHasBeenAdded = 0;
             // The loop bound is re-read from the config on every pass, so the slot count is the
             // stored "TotalDocKey" value; slots 0..N-1 are probed by appending the index, e.g.
             // "m_scPrefixDocKeyID-0", "m_scPrefixDocKeyID-1".
@@ -125,7 +125,7 @@ namespace RebooksTray
                         m_sExtractDiariesFile = sFileStoragedFolder + "\\" + sName + "\\oExtractDiaries.txt.StrDic";
                     }
                 }
-                ++iCountDocumentsHasBenAdded;
+                ++iCountDocumentsHasBeenAdded;
             }
 
             // The key is published only after the scan, so it stays empty unless a checked

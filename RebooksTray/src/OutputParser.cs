@@ -23,22 +23,22 @@ namespace RebooksTray
         {
         }
         //Zenderia- Suggestion
-        public SGGINFORS GetSuggParser(string sSuggFromEnfinge)
+        public SGGINFORS GetSuggParser(string sSuggFromEngine)
         {
             int iStart;
             int iPointStart = 0;
-            string sTmpSrc = sSuggFromEnfinge;
+            string sTmpSrc = sSuggFromEngine;
             m_oSggInfors.iCount = 0;
             string sLine;
             string sLink;
 
-            int iLinestatIndex = sSuggFromEnfinge.IndexOf(ConstDefines.m_sMarkSuggTrailWords);
+            int iTrailWordsIndex = sSuggFromEngine.IndexOf(ConstDefines.m_sMarkSuggTrailWords);
             m_sOutTrailSuggWords = "";// the suggested words, trimmed; ShowSuggWord takes them back with a space after the last.
-            if (iLinestatIndex >= 0)
+            if (iTrailWordsIndex >= 0)
             {
-                m_sOutTrailSuggWords = sSuggFromEnfinge.Substring(iLinestatIndex + ConstDefines.m_sMarkSuggTrailWords.Length);
+                m_sOutTrailSuggWords = sSuggFromEngine.Substring(iTrailWordsIndex + ConstDefines.m_sMarkSuggTrailWords.Length);
                 // The lines are parsed from what stands before the trailing words.
-                sTmpSrc = sSuggFromEnfinge = sSuggFromEnfinge.Substring(0, iLinestatIndex);
+                sTmpSrc = sSuggFromEngine = sSuggFromEngine.Substring(0, iTrailWordsIndex);
                 m_sOutTrailSuggWords = m_sOutTrailSuggWords.Trim();
             }
 

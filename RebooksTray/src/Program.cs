@@ -57,7 +57,7 @@ namespace RebooksTray
         }
     
     
-        private static void InitializeNotifytrayicon( int iShowballoonSecond)
+        private static void InitializeNotifytrayicon( int iShowBalloonMilliseconds)
         {
           //initialize ShareMem
           if (m_oShareMem == null)
@@ -140,12 +140,12 @@ namespace RebooksTray
           m_NotifyIcon.Text = "Rebooks";
           m_NotifyIcon.ContextMenu = m_ContextMenu;
           m_NotifyIcon.Visible = true;
-          m_NotifyIcon.Click += new EventHandler(m_NotifyIcon_Clisk);
+          m_NotifyIcon.Click += new EventHandler(m_NotifyIcon_Click);
           m_NotifyIcon.BalloonTipText = "Right click to take stating";
           m_NotifyIcon.BalloonTipTitle = "Rebooks tray";
-          if (iShowballoonSecond != 0)
+          if (iShowBalloonMilliseconds != 0)
           {
-            m_NotifyIcon.ShowBalloonTip(iShowballoonSecond);
+            m_NotifyIcon.ShowBalloonTip(iShowBalloonMilliseconds);
           }
           m_mnItemStop.Enabled = m_mnItemSearch.Enabled = m_mnItemLicense.Enabled = m_mnItemSuggest.Enabled = false;
           m_mnItemStart.Enabled = m_mnItemSetup.Enabled = true;
@@ -169,15 +169,15 @@ namespace RebooksTray
             }
         }
 
-        private static void m_NotifyIcon_Clisk(Object Sender, EventArgs e)
+        private static void m_NotifyIcon_Click(Object Sender, EventArgs e)
         {
         }
 
         static void m_mnItemSetup_Click(Object Sender, EventArgs e)
         {
           ComFuncs.IsConfigDocument();
-          Rmdtrayform frm_rebooks1 = new Rmdtrayform();
-          frm_rebooks1.ShowDialog(); 
+          Rmdtrayform frm_setup = new Rmdtrayform();
+          frm_setup.ShowDialog(); 
         }
 
         static SHAREMEMUTILSLib.IShareMemObj m_oShareMem = null;
@@ -202,24 +202,24 @@ namespace RebooksTray
           }
           m_oMySearchForm.Activate();
         }
-        static SuggestForm m_oMySuggestFrom = null;
+        static SuggestForm m_oMySuggestForm = null;
         static void m_mnItemSuggest_Click(Object Sender, EventArgs e)
         {
-          if (m_oMySuggestFrom == null)
+          if (m_oMySuggestForm == null)
           {
-            m_oMySuggestFrom = new SuggestForm();
+            m_oMySuggestForm = new SuggestForm();
           }
           try
           {
-            m_oMySuggestFrom.Show();
+            m_oMySuggestForm.Show();
           }
           catch
           {
-            m_oMySuggestFrom = new SuggestForm();
-            m_oMySuggestFrom.Show();
+            m_oMySuggestForm = new SuggestForm();
+            m_oMySuggestForm.Show();
           }
 
-          m_oMySuggestFrom.Activate();
+          m_oMySuggestForm.Activate();
         }
         static void m_mnItemExit_Click(Object Sender, EventArgs e)
         {
@@ -235,12 +235,12 @@ namespace RebooksTray
             m_mnItemStart.Enabled = m_mnItemSetup.Enabled = false;
 
             //Start service
-            ComFuncs.StartSertvice(ComFuncs.m_ExtractService, ComFuncs.m_ExtractService);
+            ComFuncs.StartService(ComFuncs.m_ExtractService, ComFuncs.m_ExtractService);
 
             //wait extract services up
             System.Threading.Thread.Sleep(5000);
             //Start Engine service
-            ComFuncs.StartSertvice(ComFuncs.m_EngineService, ComFuncs.m_EngineService);
+            ComFuncs.StartService(ComFuncs.m_EngineService, ComFuncs.m_EngineService);
 
             //Check it
             int iCount = 5;

@@ -236,7 +236,7 @@ namespace RebooksTray
             return "";
         }
       
-        public bool CheckDeaultDocumentNameExisting()
+        public bool CheckDefaultDocumentNameExisting()
         {
             if (m_sDic.Contains(ConstDefines.m_DefaultDocName))
             {

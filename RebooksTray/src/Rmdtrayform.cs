@@ -138,7 +138,7 @@ namespace RebooksTray
             {
                 chkbIndexFile_pdf.Checked = false;
             }
-            if (m_pRmdConfig.GetIntValue(sDocKeyID + ConstDefines.m_sPrefixFileTypes_ocx) != 0)
+            if (m_pRmdConfig.GetIntValue(sDocKeyID + ConstDefines.m_sPrefixFileTypes_docx) != 0)
             {
                 chkbIndexFile_docx.Checked = true;
             }
@@ -308,13 +308,13 @@ namespace RebooksTray
                 if (tmpFrm.chkbIndexFile_docx.Checked)
                 {
                     iCountFileType++;
-                    m_pRmdConfig.AddKeyValue(sTmpDocKeyID + ConstDefines.m_sPrefixFileTypes_ocx, 1);
+                    m_pRmdConfig.AddKeyValue(sTmpDocKeyID + ConstDefines.m_sPrefixFileTypes_docx, 1);
                 }
                 else
                 {
-                    m_pRmdConfig.AddKeyValue(sTmpDocKeyID + ConstDefines.m_sPrefixFileTypes_ocx, 0);
+                    m_pRmdConfig.AddKeyValue(sTmpDocKeyID + ConstDefines.m_sPrefixFileTypes_docx, 0);
                 }
-                m_pRmdConfig.AddKeyValue(sTmpDocKeyID + ConstDefines.m_ciCountOfCheckFiltTyped,
+                m_pRmdConfig.AddKeyValue(sTmpDocKeyID + ConstDefines.m_ciCountOfCheckedFileTypes,
                     iCountFileType);
 
                 string sResourceSize;

@@ -130,7 +130,7 @@ namespace RmdSevices
                     {
                         continue;
                     }
-                    sReply.Append(oWords.Replace(sLine, ConstDefines.m_Hightlinght + "$1"))
+                    sReply.Append(oWords.Replace(sLine, ConstDefines.m_Highlight + "$1"))
                           .Append(ConstDefines.m_UriLinkStart).Append(extracted.Value).Append(ConstDefines.m_UriLinkEnd)
                           .Append(ConstDefines.m_BreakLineForSugg);
                     iResults++;

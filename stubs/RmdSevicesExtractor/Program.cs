@@ -68,7 +68,7 @@ namespace RmdSevicesExtractor
             else if (sExtension == ".pdf")
                 sTypeField = ConstDefines.m_sPrefixFileTypes_pdf;
             else if (sExtension == ".doc" || sExtension == ".docx")
-                sTypeField = ConstDefines.m_sPrefixFileTypes_ocx;
+                sTypeField = ConstDefines.m_sPrefixFileTypes_docx;
             return sTypeField != null && config.GetIntValue(sKey + sTypeField) != 0;
         }
 

@@ -61,11 +61,11 @@ namespace RebooksTests
         [Fact]
         public void HighlightCountAndMiddle()
         {
-            Assert.Equal(0, ComFuncs.CountHightlight("no marker here"));
-            Assert.Equal(3, ComFuncs.CountHightlight("<b>a <b>b <b>c"));
-            Assert.Equal(-1, ComFuncs.GetMidleOfHightlight("no marker here"));
-            Assert.Equal(2, ComFuncs.GetMidleOfHightlight("x <b>a"));
-            Assert.Equal(7, ComFuncs.GetMidleOfHightlight("<b>a y <b>b <b>c <b>d"));
+            Assert.Equal(0, ComFuncs.CountHighlight("no marker here"));
+            Assert.Equal(3, ComFuncs.CountHighlight("<b>a <b>b <b>c"));
+            Assert.Equal(-1, ComFuncs.GetMiddleOfHighlight("no marker here"));
+            Assert.Equal(2, ComFuncs.GetMiddleOfHighlight("x <b>a"));
+            Assert.Equal(7, ComFuncs.GetMiddleOfHighlight("<b>a y <b>b <b>c <b>d"));
         }
 
         [Fact]

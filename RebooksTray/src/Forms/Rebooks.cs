@@ -16,7 +16,7 @@ namespace RebooksTray.Forms
     /// </summary>
     public partial class Rebooks : Form
     {
-        #region Member fileds.
+        #region Member fields.
         /// <summary>
         /// Only one of the two socket clients is created, chosen by ConstDefines.m_bUsingAtlSocket;
         /// the other stays null, and the query handler reads the same flags so it touches only the
@@ -162,7 +162,7 @@ namespace RebooksTray.Forms
             {
                 this.chkbIndexFile_pdf.Checked = false;
             }
-            if (0 != RmdConfig.GetIntValue(sDocKeyID + ConstDefines.m_sPrefixFileTypes_ocx))
+            if (0 != RmdConfig.GetIntValue(sDocKeyID + ConstDefines.m_sPrefixFileTypes_docx))
             {
                 this.chkbIndexFile_docx.Checked = true;
             }
@@ -296,9 +296,9 @@ namespace RebooksTray.Forms
 
                 // The extract service is started first and the engine 5 seconds later. Stopping
                 // reverses this order: engine first, then extractor.
-                ComFuncs.StartSertvice(ComFuncs.m_ExtractService, ComFuncs.m_ExtractService);
+                ComFuncs.StartService(ComFuncs.m_ExtractService, ComFuncs.m_ExtractService);
                 System.Threading.Thread.Sleep(5000);
-                ComFuncs.StartSertvice(ComFuncs.m_EngineService, ComFuncs.m_EngineService);
+                ComFuncs.StartService(ComFuncs.m_EngineService, ComFuncs.m_EngineService);
                 // Waits for the engine to report readiness through SuggestStt. iStint counts 5
                 // down to 0, so there are at most 5 sleeps, about 25 seconds on the UI thread,
                 // before the menu is updated anyway.
@@ -521,29 +521,29 @@ namespace RebooksTray.Forms
                 StreamReader input = null;
                 try
                 {
-                    List<string> slist1 = new List<string>();
-                    List<string> slist2 = new List<string>();
+                    List<string> slistItemLines = new List<string>();
+                    List<string> slistSourceLines = new List<string>();
                     input = new StreamReader(ConstDefines.m_sExtractDiariesFile);
                     while ((sLine = input.ReadLine()) != null)
                     {
                         if (sLine.Contains(ConstDefines.m_scPrefixUseToMarkAsItemID))
                         {
-                            slist1.Add(sLine);
+                            slistItemLines.Add(sLine);
                         }
                         else
                         {
-                            slist2.Add(sLine);
+                            slistSourceLines.Add(sLine);
                         }
                     }                    
                     // idx follows the row just added and advances only when a row is added, so
                     // Items[idx] is always the row the sub-items belong to.
                     int idx = 0;
-                    foreach (string sLiner in slist1)
+                    foreach (string sLiner in slistItemLines)
                     {
                         sKeyPath = ""; sKeyStt = ""; sFile = "";
                         if (FindOut(sLiner, out sKeyPath, out sKeyStt))
                         {
-                            foreach (string SrcLine in slist2)
+                            foreach (string SrcLine in slistSourceLines)
                             {
                                 // The first source line that contains the key path wins; if none
                                 // does, the Files column stays empty.
@@ -669,7 +669,7 @@ namespace RebooksTray.Forms
             if (this.lstbSearchout.SelectedIndex >= 0)
             {
                 // Strips the highlight marker so that only the plain line text is copied.
-                Clipboard.SetText(this.m_oOutputInfors.m_SggLines[this.lstbSearchout.SelectedIndex].Replace(ConstDefines.m_Hightlinght, ""));
+                Clipboard.SetText(this.m_oOutputInfors.m_SggLines[this.lstbSearchout.SelectedIndex].Replace(ConstDefines.m_Highlight, ""));
             }
         }
 
