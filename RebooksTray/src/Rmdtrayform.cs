@@ -116,11 +116,11 @@ namespace RebooksTray
             }
             if (m_pRmdConfig.GetIntValue(sDocKeyID + ConstDefines.m_sPrefixFileTypes_html) != 0)
             {
-                chkbIndexFile_htlm.Checked = true;
+                chkbIndexFile_html.Checked = true;
             }
             else
             {
-                chkbIndexFile_htlm.Checked = false;
+                chkbIndexFile_html.Checked = false;
             }
             if (m_pRmdConfig.GetIntValue(sDocKeyID + ConstDefines.m_sPrefixFileTypes_chm) != 0)
             {
@@ -278,7 +278,7 @@ namespace RebooksTray
                 {
                     m_pRmdConfig.AddKeyValue(sTmpDocKeyID + ConstDefines.m_sPrefixFileTypes_txt, 0);
                 }
-                if (tmpFrm.chkbIndexFile_htlm.Checked)
+                if (tmpFrm.chkbIndexFile_html.Checked)
                 {
                     iCountFileType++;
                     m_pRmdConfig.AddKeyValue(sTmpDocKeyID + ConstDefines.m_sPrefixFileTypes_html, 1);

@@ -59,7 +59,7 @@ namespace RebooksTray.Forms
         public CheckBox chkbIndexFile_docx;
         public CheckBox chkbIndexFile_pdf;
         public CheckBox chkbIndexFile_chm;
-        public CheckBox chkbIndexFile_htlm;
+        public CheckBox chkbIndexFile_html;
         public CheckBox chkbIndexFile_txt;
         private GroupBox grpbDocumentSize;
         public RadioButton rdoResourceSizeHug;
@@ -75,14 +75,14 @@ namespace RebooksTray.Forms
         public TextBox txtPortOfIP;
         public TextBox txtIPOfDoc;
         private TabPage tbpAuthors;
-        private GroupBox grbUerPass;
+        private GroupBox grbUserPass;
         private TextBox txtPass;
         private TextBox txtUserName;
         private GroupBox grbMACAddress;
         private TextBox txtMACAddress;
         private GroupBox grpbDocDescription;
         private TextBox txtDocDesc;
-        private GroupBox grbOuthorInfs;
+        private GroupBox grbAuthorInfs;
         private TextBox txtbAuthorInfors;
         private TabPage tbpIndexPlan;
         private GroupBox grpbIndexOption;
@@ -162,7 +162,7 @@ namespace RebooksTray.Forms
             this.chkbIndexFile_docx = new System.Windows.Forms.CheckBox();
             this.chkbIndexFile_pdf = new System.Windows.Forms.CheckBox();
             this.chkbIndexFile_chm = new System.Windows.Forms.CheckBox();
-            this.chkbIndexFile_htlm = new System.Windows.Forms.CheckBox();
+            this.chkbIndexFile_html = new System.Windows.Forms.CheckBox();
             this.chkbIndexFile_txt = new System.Windows.Forms.CheckBox();
             this.grpbDocumentSize = new System.Windows.Forms.GroupBox();
             this.rdoResourceSizeHug = new System.Windows.Forms.RadioButton();
@@ -178,14 +178,14 @@ namespace RebooksTray.Forms
             this.txtPortOfIP = new System.Windows.Forms.TextBox();
             this.txtIPOfDoc = new System.Windows.Forms.TextBox();
             this.tbpAuthors = new System.Windows.Forms.TabPage();
-            this.grbUerPass = new System.Windows.Forms.GroupBox();
+            this.grbUserPass = new System.Windows.Forms.GroupBox();
             this.txtPass = new System.Windows.Forms.TextBox();
             this.txtUserName = new System.Windows.Forms.TextBox();
             this.grbMACAddress = new System.Windows.Forms.GroupBox();
             this.txtMACAddress = new System.Windows.Forms.TextBox();
             this.grpbDocDescription = new System.Windows.Forms.GroupBox();
             this.txtDocDesc = new System.Windows.Forms.TextBox();
-            this.grbOuthorInfs = new System.Windows.Forms.GroupBox();
+            this.grbAuthorInfs = new System.Windows.Forms.GroupBox();
             this.txtbAuthorInfors = new System.Windows.Forms.TextBox();
             this.tbpIndexPlan = new System.Windows.Forms.TabPage();
             this.grpbIndexOption = new System.Windows.Forms.GroupBox();
@@ -217,10 +217,10 @@ namespace RebooksTray.Forms
             this.grpbIndexFolders.SuspendLayout();
             this.grpbIpPort.SuspendLayout();
             this.tbpAuthors.SuspendLayout();
-            this.grbUerPass.SuspendLayout();
+            this.grbUserPass.SuspendLayout();
             this.grbMACAddress.SuspendLayout();
             this.grpbDocDescription.SuspendLayout();
-            this.grbOuthorInfs.SuspendLayout();
+            this.grbAuthorInfs.SuspendLayout();
             this.tbpIndexPlan.SuspendLayout();
             this.grpbIndexOption.SuspendLayout();
             this.contextMenuStripSearch.SuspendLayout();
@@ -509,7 +509,7 @@ namespace RebooksTray.Forms
             this.grpbFileTypes.Controls.Add(this.chkbIndexFile_docx);
             this.grpbFileTypes.Controls.Add(this.chkbIndexFile_pdf);
             this.grpbFileTypes.Controls.Add(this.chkbIndexFile_chm);
-            this.grpbFileTypes.Controls.Add(this.chkbIndexFile_htlm);
+            this.grpbFileTypes.Controls.Add(this.chkbIndexFile_html);
             this.grpbFileTypes.Controls.Add(this.chkbIndexFile_txt);
             this.grpbFileTypes.Location = new System.Drawing.Point(3, 89);
             this.grpbFileTypes.Name = "grpbFileTypes";
@@ -554,17 +554,17 @@ namespace RebooksTray.Forms
             this.chkbIndexFile_chm.Text = "*.chm";
             this.chkbIndexFile_chm.UseVisualStyleBackColor = true;
             // 
-            // chkbIndexFile_htlm
+            // chkbIndexFile_html
             // 
-            this.chkbIndexFile_htlm.AutoSize = true;
-            this.chkbIndexFile_htlm.Checked = true;
-            this.chkbIndexFile_htlm.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.chkbIndexFile_htlm.Location = new System.Drawing.Point(156, 11);
-            this.chkbIndexFile_htlm.Name = "chkbIndexFile_htlm";
-            this.chkbIndexFile_htlm.Size = new System.Drawing.Size(50, 17);
-            this.chkbIndexFile_htlm.TabIndex = 1;
-            this.chkbIndexFile_htlm.Text = "*.htm";
-            this.chkbIndexFile_htlm.UseVisualStyleBackColor = true;
+            this.chkbIndexFile_html.AutoSize = true;
+            this.chkbIndexFile_html.Checked = true;
+            this.chkbIndexFile_html.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkbIndexFile_html.Location = new System.Drawing.Point(156, 11);
+            this.chkbIndexFile_html.Name = "chkbIndexFile_html";
+            this.chkbIndexFile_html.Size = new System.Drawing.Size(50, 17);
+            this.chkbIndexFile_html.TabIndex = 1;
+            this.chkbIndexFile_html.Text = "*.htm";
+            this.chkbIndexFile_html.UseVisualStyleBackColor = true;
             // 
             // chkbIndexFile_txt
             // 
@@ -706,10 +706,10 @@ namespace RebooksTray.Forms
             // 
             // tbpAuthors
             // 
-            this.tbpAuthors.Controls.Add(this.grbUerPass);
+            this.tbpAuthors.Controls.Add(this.grbUserPass);
             this.tbpAuthors.Controls.Add(this.grbMACAddress);
             this.tbpAuthors.Controls.Add(this.grpbDocDescription);
-            this.tbpAuthors.Controls.Add(this.grbOuthorInfs);
+            this.tbpAuthors.Controls.Add(this.grbAuthorInfs);
             this.tbpAuthors.Location = new System.Drawing.Point(4, 22);
             this.tbpAuthors.Name = "tbpAuthors";
             this.tbpAuthors.Padding = new System.Windows.Forms.Padding(3);
@@ -718,17 +718,17 @@ namespace RebooksTray.Forms
             this.tbpAuthors.Text = "Authors";
             this.tbpAuthors.UseVisualStyleBackColor = true;
             // 
-            // grbUerPass
+            // grbUserPass
             // 
-            this.grbUerPass.Controls.Add(this.txtPass);
-            this.grbUerPass.Controls.Add(this.txtUserName);
-            this.grbUerPass.Enabled = false;
-            this.grbUerPass.Location = new System.Drawing.Point(1, 290);
-            this.grbUerPass.Name = "grbUerPass";
-            this.grbUerPass.Size = new System.Drawing.Size(409, 42);
-            this.grbUerPass.TabIndex = 3;
-            this.grbUerPass.TabStop = false;
-            this.grbUerPass.Text = "User/Pass";
+            this.grbUserPass.Controls.Add(this.txtPass);
+            this.grbUserPass.Controls.Add(this.txtUserName);
+            this.grbUserPass.Enabled = false;
+            this.grbUserPass.Location = new System.Drawing.Point(1, 290);
+            this.grbUserPass.Name = "grbUserPass";
+            this.grbUserPass.Size = new System.Drawing.Size(409, 42);
+            this.grbUserPass.TabIndex = 3;
+            this.grbUserPass.TabStop = false;
+            this.grbUserPass.Text = "User/Pass";
             // 
             // txtPass
             // 
@@ -786,16 +786,16 @@ namespace RebooksTray.Forms
             this.txtDocDesc.Size = new System.Drawing.Size(407, 110);
             this.txtDocDesc.TabIndex = 0;
             // 
-            // grbOuthorInfs
+            // grbAuthorInfs
             // 
-            this.grbOuthorInfs.Controls.Add(this.txtbAuthorInfors);
-            this.grbOuthorInfs.Enabled = false;
-            this.grbOuthorInfs.Location = new System.Drawing.Point(0, 0);
-            this.grbOuthorInfs.Name = "grbOuthorInfs";
-            this.grbOuthorInfs.Size = new System.Drawing.Size(410, 108);
-            this.grbOuthorInfs.TabIndex = 0;
-            this.grbOuthorInfs.TabStop = false;
-            this.grbOuthorInfs.Text = "Author information:";
+            this.grbAuthorInfs.Controls.Add(this.txtbAuthorInfors);
+            this.grbAuthorInfs.Enabled = false;
+            this.grbAuthorInfs.Location = new System.Drawing.Point(0, 0);
+            this.grbAuthorInfs.Name = "grbAuthorInfs";
+            this.grbAuthorInfs.Size = new System.Drawing.Size(410, 108);
+            this.grbAuthorInfs.TabIndex = 0;
+            this.grbAuthorInfs.TabStop = false;
+            this.grbAuthorInfs.Text = "Author information:";
             // 
             // txtbAuthorInfors
             // 
@@ -984,14 +984,14 @@ namespace RebooksTray.Forms
             this.grpbIpPort.ResumeLayout(false);
             this.grpbIpPort.PerformLayout();
             this.tbpAuthors.ResumeLayout(false);
-            this.grbUerPass.ResumeLayout(false);
-            this.grbUerPass.PerformLayout();
+            this.grbUserPass.ResumeLayout(false);
+            this.grbUserPass.PerformLayout();
             this.grbMACAddress.ResumeLayout(false);
             this.grbMACAddress.PerformLayout();
             this.grpbDocDescription.ResumeLayout(false);
             this.grpbDocDescription.PerformLayout();
-            this.grbOuthorInfs.ResumeLayout(false);
-            this.grbOuthorInfs.PerformLayout();
+            this.grbAuthorInfs.ResumeLayout(false);
+            this.grbAuthorInfs.PerformLayout();
             this.tbpIndexPlan.ResumeLayout(false);
             this.grpbIndexOption.ResumeLayout(false);
             this.grpbIndexOption.PerformLayout();

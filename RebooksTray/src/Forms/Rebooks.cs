@@ -140,11 +140,11 @@ namespace RebooksTray.Forms
             }
             if (0 != RmdConfig.GetIntValue(sDocKeyID + ConstDefines.m_sPrefixFileTypes_html))
             {
-                this.chkbIndexFile_htlm.Checked = true;
+                this.chkbIndexFile_html.Checked = true;
             }
             else
             {
-                this.chkbIndexFile_htlm.Checked = false;
+                this.chkbIndexFile_html.Checked = false;
             }
             if (0 != RmdConfig.GetIntValue(sDocKeyID + ConstDefines.m_sPrefixFileTypes_chm))
             {
