@@ -625,7 +625,7 @@ namespace RebooksTray
 
             csPort = iPort.ToString();
             string csPortExtract = (iPort + 1).ToString();
-            sIP = "localhost".ToString();
+            sIP = "localhost";
 
             if (!configer.CheckDefaultDocumentNameExisting())
             {

@@ -85,8 +85,7 @@ namespace RebooksTray
             // Name and key are reset first so that, when nothing is checked, both end up empty;
             // the diary path is not reset and keeps its previous value.
             m_CrrDocumentName = ""; m_CrrDocumentKeyID = ""; // Default Value.
-            RmdConfig rmdConfig = null;
-            rmdConfig = new RmdConfig();
+            RmdConfig rmdConfig = new RmdConfig();
             string sTheKeyID = "";
             string sName;
             string sFileStoragedFolder;

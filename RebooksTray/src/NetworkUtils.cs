@@ -62,8 +62,7 @@ namespace RebooksTray
         {
 
             string str = string.Empty;
-            IPHostEntry iPHostEntry = null;      
-            iPHostEntry = Dns.GetHostEntry(sName);
+            IPHostEntry iPHostEntry = Dns.GetHostEntry(sName);
 
             IPAddress[] aryIp = iPHostEntry.AddressList;
 
@@ -72,10 +71,6 @@ namespace RebooksTray
                 // SendARP takes IPv4 addresses only, and Address throws for any other.
                 if (ip.AddressFamily != System.Net.Sockets.AddressFamily.InterNetwork)
                     continue;
-                string[] replyStr = new string[3];
-
-                replyStr[1] = ip.ToString();
-
                 byte[] macAddr = new byte[6];
                 int macAddrLen = macAddr.Length;
 
@@ -83,8 +78,6 @@ namespace RebooksTray
                     continue;
 
                 string macStr = BitConverter.ToString(macAddr, 0, 6);
-
-                replyStr[2] = macStr;
                 str = macStr;
 
             }

@@ -103,7 +103,7 @@ namespace RebooksTray
         private byte EncryptByte(byte oByte)
         {
             byte bt;
-            bt = (byte)((byte)oByte ^ (byte)m_sMarkPassWord[m_iMarkId] ^ (byte)m_sPswInputs[m_iPassId]);
+            bt = (byte)(oByte ^ m_sMarkPassWord[m_iMarkId] ^ m_sPswInputs[m_iPassId]);
             m_iMarkId++;
             m_iPassId++;
             if (m_iMarkId >= m_sMarkPassWord.Length) m_iMarkId = 0;

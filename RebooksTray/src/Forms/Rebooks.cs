@@ -36,7 +36,7 @@ namespace RebooksTray.Forms
 	    /// Lines in the extraction diary that carry this marker are the ones FindOut can parse into
 	    /// a path and a status.
 	    /// </summary>
-	    private string m_markkeyline = "$:..${F4F5EDB6-3D77-4657-BE93-8BAB59FAD92D}-scPrefixUseToMarkAsItemID";
+	    private string m_markkeyline = ConstDefines.m_scPrefixUseToMarkAsItemID;
 
         /// <summary>
         /// Holds the most recent search result. Its m_SggLines and m_SggLinks are indexed by the
@@ -117,8 +117,7 @@ namespace RebooksTray.Forms
         /// </summary>
         private void ShowSelectedDocInfors(string sDocKeyID)
         {
-            RmdConfig RmdConfig = null;
-            if( RmdConfig == null ) RmdConfig = new RmdConfig();
+            RmdConfig RmdConfig = new RmdConfig();
             // An empty status shows the bare key, with no arrow.
             string stt = RmdConfig.GetStrValue(sDocKeyID + ConstDefines.m_sDocCrrStatus);
             if (stt != "")
@@ -645,9 +644,8 @@ namespace RebooksTray.Forms
             this.lstbSugWords.Hide();
             if (this.lstbSearchout.SelectedIndex >= 0)
             {
-                // Converts the selected index to its own value. The index addresses the parallel
-                // arrays in m_oOutputInfors.
-                int iSel = int.Parse(this.lstbSearchout.SelectedIndex.ToString());
+                // The index addresses the parallel arrays in m_oOutputInfors.
+                int iSel = this.lstbSearchout.SelectedIndex;
                 this.toolTipRebooks.ToolTipTitle = ComFuncs.GetOnlyFileNameFrom(this.m_oOutputInfors.m_SggLinks[iSel]);
                 this.toolTipRebooks.SetToolTip(this.lstbSearchout, this.m_oOutputInfors.m_SggLinks[iSel]);
                 this.toolTipRebooks.Active = true;
