@@ -262,7 +262,7 @@ namespace RebooksTray
         /// It then starts the service when it is stopped or stopping, and stops it in every other
         /// state, so each call toggles it. Any exception returns false.
         /// </summary>
-        public static bool StartService(string sServiceName, string sPathExecutivePathService)
+        public static bool StartService(string sServiceName, string sExecutablePathOfService)
         {
             try
             {
@@ -270,7 +270,7 @@ namespace RebooksTray
                 {
                     System.Diagnostics.Process P = new System.Diagnostics.Process();
                     P.StartInfo.UseShellExecute = false;
-                    P.StartInfo.FileName = sPathExecutivePathService;
+                    P.StartInfo.FileName = sExecutablePathOfService;
                     P.StartInfo.Arguments = " -i";
                     P.StartInfo.CreateNoWindow = true;
                     P.Start();
@@ -581,8 +581,8 @@ namespace RebooksTray
             cssDirFilterXPath.Add(Environment.GetFolderPath(Environment.SpecialFolder.Templates));
 
             List<string> cssDirs = new List<string>();
-            DriveInfo[] Drivers = DriveInfo.GetDrives();
-            foreach (DriveInfo d in Drivers)
+            DriveInfo[] Drives = DriveInfo.GetDrives();
+            foreach (DriveInfo d in Drives)
             {
                 // Drives that are not ready or not readable throw here and are skipped. The other
                 // drives are still listed.

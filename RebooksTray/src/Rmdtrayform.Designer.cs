@@ -25,7 +25,7 @@ namespace RebooksTray
             this.grbDocumentOptions = new System.Windows.Forms.GroupBox();
             this.rdiUseConfigDoc = new System.Windows.Forms.RadioButton();
             this.rdiUseDefaultDoc = new System.Windows.Forms.RadioButton();
-            this.lblKeyStrockUri = new System.Windows.Forms.Label();
+            this.lblKeyStrokeUri = new System.Windows.Forms.Label();
             this.btnSetupDocClose = new System.Windows.Forms.Button();
             this.tbctrol = new System.Windows.Forms.TabControl();
             this.tbpGeneral = new System.Windows.Forms.TabPage();
@@ -143,7 +143,7 @@ namespace RebooksTray
             // grpbGlobalSetting
             // 
             this.grpbGlobalSetting.Controls.Add(this.grbDocumentOptions);
-            this.grpbGlobalSetting.Controls.Add(this.lblKeyStrockUri);
+            this.grpbGlobalSetting.Controls.Add(this.lblKeyStrokeUri);
             this.grpbGlobalSetting.Location = new System.Drawing.Point(0, 379);
             this.grpbGlobalSetting.Name = "grpbGlobalSetting";
             this.grpbGlobalSetting.Size = new System.Drawing.Size(596, 60);
@@ -189,15 +189,15 @@ namespace RebooksTray
             this.toolTipSetup.SetToolTip(this.rdiUseDefaultDoc, "Automatically configured document");
             this.rdiUseDefaultDoc.UseVisualStyleBackColor = true;
             // 
-            // lblKeyStrockUri
+            // lblKeyStrokeUri
             // 
-            this.lblKeyStrockUri.AutoSize = true;
-            this.lblKeyStrockUri.Location = new System.Drawing.Point(12, 26);
-            this.lblKeyStrockUri.Name = "lblKeyStrockUri";
-            this.lblKeyStrockUri.Size = new System.Drawing.Size(156, 13);
-            this.lblKeyStrockUri.TabIndex = 18;
-            this.lblKeyStrockUri.Text = "Show Suggestion Form: Ctrl + C";
-            this.toolTipSetup.SetToolTip(this.lblKeyStrockUri, "After invoke Suggestion, if press ctrl + c keyboard, suggestion from will be appeared");
+            this.lblKeyStrokeUri.AutoSize = true;
+            this.lblKeyStrokeUri.Location = new System.Drawing.Point(12, 26);
+            this.lblKeyStrokeUri.Name = "lblKeyStrokeUri";
+            this.lblKeyStrokeUri.Size = new System.Drawing.Size(156, 13);
+            this.lblKeyStrokeUri.TabIndex = 18;
+            this.lblKeyStrokeUri.Text = "Show Suggestion Form: Ctrl + C";
+            this.toolTipSetup.SetToolTip(this.lblKeyStrokeUri, "After invoke Suggestion, if press ctrl + c keyboard, suggestion from will be appeared");
             // 
             // btnSetupDocClose
             // 
@@ -739,7 +739,7 @@ namespace RebooksTray
         private System.Windows.Forms.CheckedListBox Chklstb;
         private System.Windows.Forms.Button btnDocumentAdd;
         private System.Windows.Forms.GroupBox grpbGlobalSetting;
-        private System.Windows.Forms.Label lblKeyStrockUri;
+        private System.Windows.Forms.Label lblKeyStrokeUri;
         private System.Windows.Forms.Button btnDocumentRemove;
         private System.Windows.Forms.Button btnSetupDocClose;
         private System.Windows.Forms.TabControl tbctrol;
